@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using HSPI_SetManager;
 
 /// <summary>
 /// Region-specific code table. Its only job is to fill the inherited m_CatList slots with a

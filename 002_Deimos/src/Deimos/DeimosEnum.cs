@@ -34,6 +34,7 @@ namespace Deimos
 	/// </summary>
 	[Flags]
 	public enum ShowTabFlags	{
+		None				= 0x00000000,
 		AutoCalibration		= 0x00000001,
 		Speaker				= 0x00000002,
 		Surround			= 0x00000004,
