@@ -57,7 +57,9 @@ namespace Deimos
 
 			//メニューがクリックされました
 			//内容データをsubitem の内容データを更新してから消す
-			Choiced(this, EventArgs.Empty);
+			// Raised from the message loop: Mono runs the click inside Show, before the caller
+			// has attached Choiced.
+			m_ContextMenuEdit.SourceControl.BeginInvoke((MethodInvoker)delegate { Choiced(this, EventArgs.Empty); });
 		}
 
 		//DlgがWindow吹っ飛ぶ前に文字列データ返すのに・・・
