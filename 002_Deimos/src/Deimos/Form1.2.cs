@@ -832,12 +832,15 @@ namespace Deimos
                     // posts a message to its own window.
                     m.Result = (IsParamUpdated() ? (IntPtr)0 : (IntPtr)1);
 
+                    bCloseRequestPosted = true;
                     PostMessage(this.Handle, WM_USER_SPLASH, (IntPtr)0, (IntPtr)0);
                     return;
                 }
             }
-            else if (m.Msg == 1025)
+            else if (m.Msg == 1025 && bCloseRequestPosted)
             {
+                // Under Mono 1025 is also the mouse-entered message, so only the close request
+                // posted above closes the window.
                 Close();
                 return;
             }
