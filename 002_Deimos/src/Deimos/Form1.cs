@@ -3471,10 +3471,6 @@ namespace Deimos
             // 
             // groupBoxNetIPAddress
             // 
-            this.groupBoxNetIPAddress.Controls.Add(this.labelNetIPAuto);
-            this.groupBoxNetIPAddress.Controls.Add(this.comboBoxNetIPAuto);
-            this.groupBoxNetIPAddress.Controls.Add(this.labelNetIPAddress);
-            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetIPAdd);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetIPAd1);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetIPAd2);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetIPAd3);
@@ -3482,8 +3478,6 @@ namespace Deimos
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetIpDot1);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetIpDot2);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetIpDot3);
-            this.groupBoxNetIPAddress.Controls.Add(this.labelNetSubnetMask);
-            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSubnetMask);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSubnet1);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSubnet2);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSubnet3);
@@ -3491,8 +3485,6 @@ namespace Deimos
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetSubDot1);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetSubDot2);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetSubDot3);
-            this.groupBoxNetIPAddress.Controls.Add(this.labelNetGateway);
-            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetGateWay);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetGateway1);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetGateway2);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetGateway3);
@@ -3500,8 +3492,6 @@ namespace Deimos
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetGADot1);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetGADot2);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetGADot3);
-            this.groupBoxNetIPAddress.Controls.Add(this.labelNetDNS);
-            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetDNS);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetDNS1);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetDNS2);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetDNS3);
@@ -3509,8 +3499,6 @@ namespace Deimos
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetPriDot1);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetPriDot2);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetPriDot3);
-            this.groupBoxNetIPAddress.Controls.Add(this.labelNetSecDNS);
-            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSecDNS);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSecDNS1);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSecDNS2);
             this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSecDNS3);
@@ -3518,6 +3506,18 @@ namespace Deimos
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetSecDot1);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetSecDot2);
             this.groupBoxNetIPAddress.Controls.Add(this.labelNetSecDot3);
+            this.groupBoxNetIPAddress.Controls.Add(this.labelNetIPAuto);
+            this.groupBoxNetIPAddress.Controls.Add(this.comboBoxNetIPAuto);
+            this.groupBoxNetIPAddress.Controls.Add(this.labelNetIPAddress);
+            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetIPAdd);
+            this.groupBoxNetIPAddress.Controls.Add(this.labelNetSubnetMask);
+            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSubnetMask);
+            this.groupBoxNetIPAddress.Controls.Add(this.labelNetGateway);
+            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetGateWay);
+            this.groupBoxNetIPAddress.Controls.Add(this.labelNetDNS);
+            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetDNS);
+            this.groupBoxNetIPAddress.Controls.Add(this.labelNetSecDNS);
+            this.groupBoxNetIPAddress.Controls.Add(this.textBoxNetSecDNS);
             this.groupBoxNetIPAddress.Location = new System.Drawing.Point(6, 36);
             this.groupBoxNetIPAddress.Name = "groupBoxNetIPAddress";
             this.groupBoxNetIPAddress.Size = new System.Drawing.Size(300, 214);
