@@ -66,7 +66,10 @@ namespace Deimos
 		private NumericUpDown[] m_numericUpDownCrossover = new NumericUpDown[4];
 
 		private int[] m_nComboValue = new int[(int)eCombo.MAX_COUNT];
-		private int[] m_nCrossover = new int[4];
+		/// <summary>
+		/// Starts inside the up-downs' range, which DisplayData needs before any read.
+		/// </summary>
+		private int[] m_nCrossover = new int[] { 80, 80, 80, 80 };
 		private Position[] m_Position = new Position[] { new Position(), new Position(), new Position() };
 		/// <summary>
 		/// The seating position shown, the selected page of the position tabs.
