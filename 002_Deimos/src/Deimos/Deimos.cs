@@ -46,6 +46,38 @@ namespace Deimos
 		private System.Drawing.Point m_oldLocation;	// previous location
 		#endregion
 
+		/// <summary>
+		/// Builds the picker on the data interface and listens to its discovery events.
+		/// </summary>
+		/// <param name="hWndSplash">splash window that is told to close at the first listed receiver</param>
+		/// <param name="dataIF">data interface that searches for receivers</param>
+		public SelectModel(IntPtr hWndSplash, IPSTRSettings dataIF)
+		{
+			InitializeComponent();
+
+			m_hWndSplash = hWndSplash;
+			m_DataIF = dataIF;
+			// Not parked until SelectModel_Load parks it; in change mode it never is.
+			m_oldLocation = new System.Drawing.Point(-1, -1);
+
+			m_DataIF.IPSTRDiscovered += new _IIPSTRSettingsEvents_IPSTRDiscoveredEventHandler(IPSTRDiscovered);
+			m_DataIF.SearchCompleted += new _IIPSTRSettingsEvents_SearchCompletedEventHandler(SearchCompleted);
+		}
+
+		/// <summary>
+		/// Stores the check box and clears change mode, stops listening to the data interface and
+		/// closes the dialog.
+		/// </summary>
+		private void CloseDlalog()
+		{
+			SaveToReg();
+
+			m_DataIF.IPSTRDiscovered -= new _IIPSTRSettingsEvents_IPSTRDiscoveredEventHandler(IPSTRDiscovered);
+			m_DataIF.SearchCompleted -= new _IIPSTRSettingsEvents_SearchCompletedEventHandler(SearchCompleted);
+
+			this.Close();
+		}
+
 		#region Registry operation
 		private Boolean LoadFromReg()
 		{
