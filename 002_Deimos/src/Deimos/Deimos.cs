@@ -62,19 +62,20 @@ namespace Deimos
 
 			m_DataIF.IPSTRDiscovered += new _IIPSTRSettingsEvents_IPSTRDiscoveredEventHandler(IPSTRDiscovered);
 			m_DataIF.SearchCompleted += new _IIPSTRSettingsEvents_SearchCompletedEventHandler(SearchCompleted);
+			// However the dialog closes, it stops listening, so later discoveries do not reach it.
+			this.FormClosed += delegate
+			{
+				m_DataIF.IPSTRDiscovered -= new _IIPSTRSettingsEvents_IPSTRDiscoveredEventHandler(IPSTRDiscovered);
+				m_DataIF.SearchCompleted -= new _IIPSTRSettingsEvents_SearchCompletedEventHandler(SearchCompleted);
+			};
 		}
 
 		/// <summary>
-		/// Stores the check box and clears change mode, stops listening to the data interface and
-		/// closes the dialog.
+		/// Stores the check box (and clears change mode), then closes the dialog.
 		/// </summary>
 		private void CloseDlalog()
 		{
 			SaveToReg();
-
-			m_DataIF.IPSTRDiscovered -= new _IIPSTRSettingsEvents_IPSTRDiscoveredEventHandler(IPSTRDiscovered);
-			m_DataIF.SearchCompleted -= new _IIPSTRSettingsEvents_SearchCompletedEventHandler(SearchCompleted);
-
 			this.Close();
 		}
 
