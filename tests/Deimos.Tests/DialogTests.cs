@@ -119,8 +119,7 @@ namespace Deimos.Tests
 
 			// A second search reports the same receivers again: nothing is added.
 			m_IF.StartSearch();
-			Thread.Sleep(500);
-			PumpUntil(() => false, 300);
+			PumpUntil(() => false, IPSTRSettingsClass.SEARCH_DELAY * 3);
 			Assert.Equal(RECEIVERS, list.Items.Count);
 
 			for (int cookie = 100; cookie < 110; cookie++)
@@ -136,7 +135,7 @@ namespace Deimos.Tests
 			ListView list = List(picker);
 
 			// Enter with no selection: the dialog stays and nothing is picked.
-			Call(picker, "button_OK_Click", picker, EventArgs.Empty);
+			Call(picker, "listView_Model_KeyDown", list, new KeyEventArgs(Keys.Enter));
 			Assert.False(picker.IsDisposed);
 			Assert.False(picker.IsIPSTRSelected());
 
