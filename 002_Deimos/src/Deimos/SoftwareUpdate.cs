@@ -70,6 +70,22 @@ namespace Deimos
         private const int INVALID_TIME = -1;
         private bool m_bInUse;
 
+        /// <summary>
+        /// Prepares the update of the selected receiver with the chosen file; the update itself
+        /// starts when the dialog is shown.
+        /// </summary>
+        public SoftwareUpdate(IPSTRDataIFLib.IPSTRSettings dataIF, string strLocationPath)
+        {
+            InitializeComponent();
+            m_DataIF = dataIF;
+            m_strLocationPath = strLocationPath;
+            m_UpdateRequiredTime = INVALID_TIME;
+            m_DataIF.IPSTRDiscovered +=
+                new IPSTRDataIFLib._IIPSTRSettingsEvents_IPSTRDiscoveredEventHandler(m_DataIF_IPSTRDiscovered);
+            // The update cannot be cancelled, so the window has no Close item.
+            RemoveMenu(GetSystemMenu(this.Handle, 0), SC_CLOSE, MF_BYCOMMAND);
+        }
+
         // クリーンアップに使われるリソースのリストです。
         private System.ComponentModel.IContainer components = null;
 
@@ -82,6 +98,11 @@ namespace Deimos
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                m_DataIF.IPSTRDiscovered -=
+                    new IPSTRDataIFLib._IIPSTRSettingsEvents_IPSTRDiscoveredEventHandler(m_DataIF_IPSTRDiscovered);
             }
 
             base.Dispose(disposing);
@@ -120,6 +141,7 @@ namespace Deimos
             | System.Windows.Forms.AnchorStyles.Right)));
             this.progressUpdateBar.Location = new System.Drawing.Point(12, 60);
             this.progressUpdateBar.MarqueeAnimationSpeed = 50;
+            this.progressUpdateBar.Maximum = 1000;
             this.progressUpdateBar.Name = "progressUpdateBar";
             this.progressUpdateBar.Size = new System.Drawing.Size(448, 16);
             this.progressUpdateBar.Style = System.Windows.Forms.ProgressBarStyle.Continuous;
