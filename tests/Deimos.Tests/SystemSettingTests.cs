@@ -20,6 +20,10 @@ namespace Deimos.Tests
 		/// Captions of the message boxes the timer closed.
 		/// </summary>
 		private readonly List<string> m_Messages = new List<string>();
+		/// <summary>
+		/// Whether the update dialog's Exit button was ever enabled.
+		/// </summary>
+		private bool m_bExitEnabled;
 
 		public SystemSettingTests()
 		{
@@ -73,6 +77,7 @@ namespace Deimos.Tests
 			string strPath = Path.Combine(m_Dir, strFileName);
 			File.WriteAllText(strPath, "firmware");
 			m_Ctrl.textBoxSysLocation.Text = strPath;
+			DateTime deadline = DateTime.Now.AddSeconds(30);
 			Timer timer = new Timer { Interval = 200 };
 			timer.Tick += delegate
 			{
@@ -80,9 +85,17 @@ namespace Deimos.Tests
 				{
 					if (form is CustomMessageBox)
 					{
-						form.Controls.OfType<Button>().First(b => b.Text == strAnswer).PerformClick();
+						FindButton(form, strAnswer).PerformClick();
 					}
-					else if (form != m_Form && !(form is SoftwareUpdate))
+					else if (form is SoftwareUpdate)
+					{
+						m_bExitEnabled |= FindButton(form, "&Exit").Enabled;
+						if (DateTime.Now > deadline)
+						{
+							form.Close();
+						}
+					}
+					else if (form != m_Form)
 					{
 						m_Messages.Add(form.Text);
 						form.Close();
@@ -98,6 +111,112 @@ namespace Deimos.Tests
 			{
 				timer.Dispose();
 			}
+		}
+
+		private static Button FindButton(Control parent, string strText)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				Button button = control as Button ?? FindButton(control, strText);
+				if (button != null && button.Text == strText)
+				{
+					return button;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The stand-in with receiver nCookie of Receivers.ini selected.
+		/// </summary>
+		private static IPSTRSettingsClass Connect(int nCookie)
+		{
+			IPSTRSettingsClass dataIF = new IPSTRSettingsClass();
+			dataIF.SelectModel(nCookie);
+			return dataIF;
+		}
+
+		private string[] Shown()
+		{
+			return new string[] { m_Ctrl.comboBoxAutoStandby.Text, m_Ctrl.comboBoxSys232C.Text,
+				m_Ctrl.comboBoxSysLanguage.Text, m_Ctrl.comboBoxNetServer.Text,
+				m_Ctrl.comboBoxNetExternalCtrl.Text, m_Ctrl.comboBoxNetStandby.Text, m_Ctrl.textBoxSysVersion.Text };
+		}
+
+		[Fact]
+		public void ReadChangeWriteAndReadBack()
+		{
+			SystemSetting page = NewPage(Connect(1), enumModelCode.A56, enumModelDestination.UC);
+			Assert.True(page.GetDataFromIF(1));
+			page.DisplayData();
+			Assert.Equal(new string[] { "ON", "OFF", "English", "ON", "OFF", "ON", "1.020" }, Shown());
+
+			page.ParamUpdated(false);
+			m_Ctrl.comboBoxSysLanguage.SelectedItem = "German";
+			m_Ctrl.comboBoxNetExternalCtrl.SelectedItem = "ON";
+			Assert.True(page.IsParamUpdated());
+			Assert.True(page.SetDataToIF(1));
+
+			m_Ctrl.comboBoxSysLanguage.SelectedItem = "French";
+			m_Ctrl.comboBoxNetExternalCtrl.SelectedItem = "OFF";
+			Assert.True(page.GetDataFromIF(1));
+			page.DisplayData();
+			Assert.Equal(new string[] { "ON", "OFF", "German", "ON", "ON", "ON", "1.020" }, Shown());
+		}
+
+		[Fact]
+		public void SaveAndLoadCarryTheSettings()
+		{
+			IPSTRSettingsClass dataIF = Connect(1);
+			SystemSetting page = NewPage(dataIF, enumModelCode.A56, enumModelDestination.UC);
+			string strFile = Path.Combine(m_Dir, "settings.csv");
+			page.GetDataFromIF(1);
+			m_Ctrl.comboBoxAutoStandby.SelectedItem = "OFF";
+			m_Ctrl.comboBoxSys232C.SelectedItem = "ON";
+			m_Ctrl.comboBoxSysLanguage.SelectedItem = "Spanish";
+			page.SetDataToIF(0);
+			dataIF.SaveSettings(strFile);
+
+			m_Ctrl.comboBoxAutoStandby.SelectedItem = "ON";
+			m_Ctrl.comboBoxSysLanguage.SelectedItem = "Italian";
+			page.SetDataToIF(0);
+			dataIF.LoadSettings(strFile);
+			Assert.True(page.GetDataFromIF(0));
+			page.DisplayData();
+			Assert.Equal(new string[] { "OFF", "ON", "Spanish", "ON", "OFF", "ON", "1.020" }, Shown());
+		}
+
+		[Fact]
+		public void UpdateRunsToItsEndAndExits()
+		{
+			IPSTRSettingsClass dataIF = Connect(1);
+			SystemSetting page = NewPage(dataIF, enumModelCode.A56, enumModelDestination.UC);
+
+			Assert.Equal(SoftwareUpdate.eSelectedAfter.Exit, RunUpdate(page, "a56u0200.bin", "Exit"));
+			Assert.True(page.IsSoftwareUpdateExecuted());
+			Assert.True(m_bExitEnabled);
+			int nMode;
+			dataIF.GetIPSTRMode(out nMode);
+			Assert.Equal(0, nMode);
+			Assert.Empty(m_Messages);
+		}
+
+		[Fact]
+		public void UpdateRunsToItsEndAndContinues()
+		{
+			SystemSetting page = NewPage(Connect(2), enumModelCode.A46, enumModelDestination.EU);
+
+			Assert.Equal(SoftwareUpdate.eSelectedAfter.Reboot, RunUpdate(page, "A46E0200.bin", "Continue"));
+		}
+
+		[Fact]
+		public void UpdateRefusedByTheReceiver()
+		{
+			SystemSetting page = NewPage(Connect(6), enumModelCode.A36, enumModelDestination.UC);
+
+			Assert.Equal(SoftwareUpdate.eSelectedAfter.NotPermit, RunUpdate(page, "A36U0200.bin", "Exit"));
+			Assert.Single(m_Messages);
+			Assert.False(page.IsSoftwareUpdateExecuted());
 		}
 
 		[Fact]

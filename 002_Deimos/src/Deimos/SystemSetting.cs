@@ -95,10 +95,8 @@ namespace Deimos
 				m_comboBoxNetServer, m_comboBoxNetExternalCtrl, m_comboBoxNetStandby };
 			foreach (ComboBox combo in offOnBoxes)
 			{
-				combo.Items.Clear();
 				combo.Items.AddRange(new object[] { "OFF", "ON" });
 			}
-			m_comboBoxSysLanguage.Items.Clear();
 			m_comboBoxSysLanguage.Items.AddRange(Enum.GetNames(typeof(Language.eValue)));
 
 			if (!ModelInfo.SysSetting.IsRS232CEnabled())
