@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using IPSTRDataIFLib;
 using Xunit;
@@ -78,7 +79,7 @@ namespace Deimos.Tests
 			File.WriteAllText(strPath, "firmware");
 			m_Ctrl.textBoxSysLocation.Text = strPath;
 			DateTime deadline = DateTime.Now.AddSeconds(30);
-			Timer timer = new Timer { Interval = 200 };
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
 			timer.Tick += delegate
 			{
 				foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
@@ -103,6 +104,8 @@ namespace Deimos.Tests
 				}
 			};
 			timer.Start();
+			// The stand-in raises its events through the context current at the restart request.
+			SynchronizationContext.SetSynchronizationContext(new FormContext(m_Form));
 			try
 			{
 				return page.SystemUpdate(m_Form, EventArgs.Empty);
@@ -110,6 +113,25 @@ namespace Deimos.Tests
 			finally
 			{
 				timer.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// Posts to this test's thread, the program's one UI thread; Mono's own WinForms context
+		/// posts to the first thread that created a control, which may be another test's.
+		/// </summary>
+		private sealed class FormContext : SynchronizationContext
+		{
+			private readonly Control m_Control;
+
+			public FormContext(Control control)
+			{
+				m_Control = control;
+			}
+
+			public override void Post(SendOrPostCallback d, object state)
+			{
+				m_Control.BeginInvoke(d, state);
 			}
 		}
 
