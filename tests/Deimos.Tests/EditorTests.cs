@@ -136,8 +136,21 @@ namespace Deimos.Tests
 			Point menu = ctl.listViewFM.PointToScreen(new Point(b.X + 10, b.Y + b.Height / 2));
 			Process.Start("xdotool", string.Format("sleep 1 mousemove {0} {1} click 1 sleep 0.5 mousemove {2} {1} click 1",
 				menu.X + 10, menu.Y + 8, menu.X + 150));
-			DoubleClick(ctl.listViewFM, 2, 4);
-			Application.DoEvents();
+			// Mono hands an exception in the menu's click to Application.ThreadException; the
+			// program has no handler there and ends.
+			Exception error = null;
+			System.Threading.ThreadExceptionEventHandler record = delegate(object o, System.Threading.ThreadExceptionEventArgs e) { error = e.Exception; };
+			Application.ThreadException += record;
+			try
+			{
+				DoubleClick(ctl.listViewFM, 2, 4);
+				Application.DoEvents();
+			}
+			finally
+			{
+				Application.ThreadException -= record;
+			}
+			Assert.Null(error);
 			FM_TUNER_SETTINGS fm;
 			Assert.True(tuner.SetFMDataToIF(1));
 			m_IF.GetFMTunerSettings(out fm, 1);
