@@ -2899,9 +2899,13 @@ namespace Deimos
 			{
 				e.Item.SubItems[i].Font = IndivFont;
 			}
+			// Under Mono every colour set repaints the item, so the colour is set only when it
+			// differs (odd rows keep the default, empty colour); otherwise the list never stops
+			// repainting.
 			if ( e.ColumnIndex == (int)Param.Icon )
 			{
-				e.Item.SubItems[e.ColumnIndex].BackColor = colBG;
+				if (!colBG.IsEmpty && e.Item.SubItems[e.ColumnIndex].BackColor != colBG)
+					e.Item.SubItems[e.ColumnIndex].BackColor = colBG;
 				Rectangle rect = e.Item.SubItems[(int)Param.Icon].Bounds;
 				// 寸法再計算
 				Point loc = new Point();
@@ -2941,7 +2945,8 @@ namespace Deimos
 			}
 			else
 			{
-				e.Item.SubItems[e.ColumnIndex].BackColor = colBG;
+				if (!colBG.IsEmpty && e.Item.SubItems[e.ColumnIndex].BackColor != colBG)
+					e.Item.SubItems[e.ColumnIndex].BackColor = colBG;
 				// 通常の描画（テキストを表示します）
 				e.DrawDefault = true;
 			}

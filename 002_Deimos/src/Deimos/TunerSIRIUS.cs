@@ -545,11 +545,16 @@ namespace Deimos
 		public void DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
 		{
 
+			// Under Mono every colour set repaints the item, so colours are set only when they
+			// differ (an empty colour reads back as the list's); otherwise the list never stops
+			// repainting.
+			if (((System.Windows.Forms.ListView)sender).Items[m_TablePosition.Row].SubItems[(int)Columns.CHNAME].ForeColor != ((System.Windows.Forms.ListView)sender).ForeColor)
 			((System.Windows.Forms.ListView)sender).Items[m_TablePosition.Row].SubItems[(int)Columns.CHNAME].ForeColor		= Color.Empty;
+			if (((System.Windows.Forms.ListView)sender).Items[m_TablePosition.Row].SubItems[(int)Columns.SOUNDFIELD].ForeColor != ((System.Windows.Forms.ListView)sender).ForeColor)
 			((System.Windows.Forms.ListView)sender).Items[m_TablePosition.Row].SubItems[(int)Columns.SOUNDFIELD].ForeColor	= Color.Empty;
 
 			//２列に一列アイテムを背景色で塗り分ける
-			if(e.ItemIndex % 2 == 0){
+			if(e.ItemIndex % 2 == 0 && e.SubItem.BackColor != Color.FromArgb(217, 231, 247)){
 				e.SubItem.BackColor = Color.FromArgb(217, 231, 247);
 			}
 			e.DrawDefault = true;
