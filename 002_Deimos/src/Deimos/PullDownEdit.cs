@@ -93,6 +93,8 @@ namespace Deimos
 		{
 			if(null != m_TextBoxEdit)
 			{
+				// A focused box loses its focus while it is disposed; that is no end of an edit.
+				m_TextBoxEdit.LostFocus -= new EventHandler(m_TextBoxEdit_LostFocus);
 				m_TextBoxEdit.Dispose();
 				m_TextBoxEdit = null;
 			}
@@ -250,6 +252,8 @@ namespace Deimos
 		{
 			if(null != m_PullDownEdit)
 			{
+				// A focused box loses its focus while it is disposed; that is no end of an edit.
+				m_PullDownEdit.LostFocus -= new EventHandler(m_PullDownEdit_LostFocus);
 				m_PullDownEdit.Dispose();
 				m_PullDownEdit	= null;
 			}
