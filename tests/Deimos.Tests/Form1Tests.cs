@@ -19,7 +19,7 @@ namespace Deimos.Tests
 	/// </summary>
 	public class Form1Tests
 	{
-		const int A56 = 0, N21 = 2, OLD_FIRMWARE = 4;
+		internal const int A56 = 0, N21 = 2, OLD_FIRMWARE = 4;
 
 		static AppDomain s_Domain;
 
@@ -28,6 +28,7 @@ namespace Deimos.Tests
 		class Job
 		{
 			public string m_Name;
+			public Type m_Type;
 
 			public void Run()
 			{
@@ -35,7 +36,7 @@ namespace Deimos.Tests
 				ResetRegistry();
 				try
 				{
-					typeof(Form1Tests).GetMethod(m_Name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+					m_Type.GetMethod(m_Name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 				}
 				catch (TargetInvocationException e)
 				{
@@ -50,7 +51,8 @@ namespace Deimos.Tests
 			}
 		}
 
-		static void Run(string job)
+		/// <summary>Runs the static method job of owner (Form1Tests if none) in the program's domain.</summary>
+		internal static void Run(string job, Type owner = null)
 		{
 			if (s_Domain == null)
 			{
@@ -68,7 +70,7 @@ namespace Deimos.Tests
 				s_Domain = AppDomain.CreateDomain("Form1Tests", null, setup);
 				s_Domain.ExecuteAssembly(Path.Combine(dir, "Form1TestHost.exe"));
 			}
-			s_Domain.DoCallBack(new Job { m_Name = job }.Run);
+			s_Domain.DoCallBack(new Job { m_Name = job, m_Type = owner ?? typeof(Form1Tests) }.Run);
 		}
 
 		/// <summary>No auto-select and no change mode: the picker waits for a choice.</summary>
@@ -81,17 +83,17 @@ namespace Deimos.Tests
 			}
 		}
 
-		static string RegistryPath
+		internal static string RegistryPath
 		{
 			get { return "Software\\" + Form1.REG_VENDORNAME + "\\" + Form1.REG_PRODUCTNAME; }
 		}
 
-		static T Get<T>(object o, string name)
+		internal static T Get<T>(object o, string name)
 		{
 			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 		}
 
-		static bool PumpUntil(Func<bool> done, int ms = 10000)
+		internal static bool PumpUntil(Func<bool> done, int ms = 10000)
 		{
 			DateTime end = DateTime.Now.AddMilliseconds(ms);
 			while (!done() && DateTime.Now < end)
@@ -105,7 +107,7 @@ namespace Deimos.Tests
 		/// <summary>
 		/// Answers the next modal window that matches, from a timer that runs in its own loop.
 		/// </summary>
-		static void Answer(Func<Form, bool> which, Action<Form> answer)
+		internal static void Answer(Func<Form, bool> which, Action<Form> answer)
 		{
 			var timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += delegate
@@ -121,14 +123,14 @@ namespace Deimos.Tests
 		}
 
 		/// <summary>Clicks the button with this text in a message box or dialog.</summary>
-		static void Click(Form box, string text)
+		internal static void Click(Form box, string text)
 		{
 			Control[] all = box.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.Cast<Control>())).ToArray();
 			all.OfType<Button>().First(b => b.Text.Replace("&", "") == text).PerformClick();
 		}
 
 		/// <summary>Picks the receiver at this place of the picker's list once the search has listed it.</summary>
-		static void Pick(int index)
+		internal static void Pick(int index)
 		{
 			Answer(f => f is SelectModel && Get<ListView>(f, "listView_Model").Items.Count > index, picker =>
 			{
@@ -138,7 +140,7 @@ namespace Deimos.Tests
 		}
 
 		/// <summary>Starts the main window on the receiver at this place of the picker's list.</summary>
-		static Form1 Open(int index)
+		internal static Form1 Open(int index)
 		{
 			Pick(index);
 			var form = new Form1(new string[0]);
@@ -202,14 +204,14 @@ namespace Deimos.Tests
 		}
 
 		/// <summary>Moves the first gain bar by one step; returns the new value.</summary>
-		static int ChangeGain(Form1 form)
+		internal static int ChangeGain(Form1 form)
 		{
 			TrackBar bar = Get<TrackBar>(form, "trackBarGain01");
 			bar.Value = bar.Value == bar.Maximum ? bar.Value - 1 : bar.Value + 1;
 			return bar.Value;
 		}
 
-		static bool IsParamUpdated(Form1 form)
+		internal static bool IsParamUpdated(Form1 form)
 		{
 			return (bool)typeof(Form1).GetMethod("IsParamUpdated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
 		}
