@@ -139,6 +139,58 @@ namespace Deimos.Tests
 			}
 		}
 
+		/// <summary>
+		/// Brings the list's page forward, clicks and double-clicks a cell as the user would and
+		/// returns the in-place editor that opens on it.
+		/// </summary>
+		static T Edit<T>(ListView list, int row, int col) where T : Control
+		{
+			for (Control c = list; c.Parent != null; c = c.Parent)
+				if (c is TabPage && c.Parent.Name != "tabControlSetting")
+					((TabControl)c.Parent).SelectedTab = (TabPage)c;
+			Application.DoEvents();
+			System.Drawing.Rectangle cell = list.Items[row].SubItems[col].Bounds;
+			var args = new MouseEventArgs(MouseButtons.Left, 2, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+			foreach (string raise in new[] { "OnMouseClick", "OnDoubleClick" })
+				typeof(Control).GetMethod(raise, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { args });
+			return list.Controls.OfType<T>().Single();
+		}
+
+		/// <summary>Picks an entry of a pull-down editor and closes the page's editors.</summary>
+		static void Pick(object mode, ComboBox pullDown, string item)
+		{
+			pullDown.SelectedItem = item;
+			Assert.Equal(item, pullDown.Text);
+			Call(mode, "DestroyAllEditWindow", true);
+		}
+
+		/// <summary>Types into a text editor and closes the page's editors.</summary>
+		static void Type(object mode, TextBox box, string text)
+		{
+			box.Text = text;
+			Call(mode, "DestroyAllEditWindow", true);
+		}
+
+		/// <summary>Clicks a button of the next message box with this title, from a timer of the message loop.</summary>
+		static void AnswerBox(string title, string button)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is Form1) && f.Text == title);
+				if (box == null)
+					return;
+				timer.Stop();
+				box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
+			};
+			timer.Start();
+		}
+
+		static Func<string> Cells(ListView list, int row, params int[] cols)
+		{
+			return () => string.Join("|", cols.Select(c => list.Items[row].SubItems[c].Text));
+		}
+
 		static Func<string> Texts(params Control[] controls)
 		{
 			return () => string.Join("|", controls.Select(c => c is TrackBar ? ((TrackBar)c).Value.ToString() : c is CheckBox ? ((CheckBox)c).Checked.ToString() : c.Text));
@@ -186,6 +238,102 @@ namespace Deimos.Tests
 			{
 				bass.Value = bass.Value == bass.Maximum ? bass.Minimum : bass.Value + 1;
 				treble.Value = treble.Value == treble.Maximum ? treble.Minimum : treble.Value + 0.5m;
+			});
+		}
+			[Fact]
+		public void MultiZoneTriggersAndPresetVolume()
+		{
+			Run("MultiZone");
+		}
+
+		static void MultiZone(Form1 form)
+		{
+			ComboBox zone2 = Get<ComboBox>(form, "comboBox12VZone2"), lineOut = Get<ComboBox>(form, "comboBoxMultiZone");
+			ListView inputs = Get<ListView>(form, "listViewMainZone");
+			TrackBar volume = Get<TrackBar>(form, "trackBarPVMain");
+			Func<string> shown = Texts(Get<ComboBox>(form, "comboBox12VMainZone"), zone2, lineOut, volume, Get<TextBox>(form, "textBoxPVMain"));
+			RoundTrip(form, "MultiZoneMode", "", () => shown() + string.Join(",", inputs.CheckedItems.Cast<ListViewItem>().Select(i => i.Text)), () =>
+			{
+				Assert.Equal("INPUT", Get<ComboBox>(form, "comboBox12VMainZone").Text);
+				ListViewItem last = inputs.Items[inputs.Items.Count - 1];
+				last.Checked = !last.Checked;
+				zone2.SelectedIndex = (zone2.SelectedIndex + 1) % zone2.Items.Count;
+				lineOut.SelectedIndex = 1 - lineOut.SelectedIndex;
+				volume.Value = volume.Value + 1;
+			});
+		}
+
+		[Fact]
+		public void InputNameAndAssignments()
+		{
+			Run("InputIndividual");
+		}
+
+		static void InputIndividual(Form1 form)
+		{
+			object mode = Get<object>(form, "InputMode");
+			ListView list = Get<ListView>(form, "listViewInpSouceList");
+			RoundTrip(form, "InputMode", "Individual", Cells(list, 0, 2, 3, 4), () =>
+			{
+				Type(mode, Edit<TextBox>(list, 0, 2), "Deck");
+				Pick(mode, Edit<ComboBox>(list, 0, 3), "Component2");
+				ComboBox audio = Edit<ComboBox>(list, 0, 4);
+				Pick(mode, audio, (string)audio.Items[(audio.SelectedIndex + 1) % audio.Items.Count]);
+			});
+		}
+
+		[Fact]
+		public void GlobalInputAndControlForHDMI()
+		{
+			Run("InputGlobal");
+		}
+
+		static void InputGlobal(Form1 form)
+		{
+			object mode = Get<object>(form, "InputMode");
+			ComboBox cec = Get<ComboBox>(form, "comboBoxInpContHDMI"), resolution = Get<ComboBox>(form, "comboBoxInpResolution");
+			RoundTrip(form, "InputMode", "Global", Texts(cec, resolution, Get<ComboBox>(form, "comboBoxInpDualMono")), () =>
+			{
+				cec.Text = "OFF";
+				resolution.SelectedIndex = (resolution.SelectedIndex + 1) % resolution.Items.Count;
+				ComboBox dual = Get<ComboBox>(form, "comboBoxInpDualMono");
+				dual.SelectedIndex = (dual.SelectedIndex + 1) % dual.Items.Count;
+			});
+
+			// Control for HDMI is refused while a component video is assigned to an HDMI input.
+			ListView list = Get<ListView>(form, "listViewInpSouceList");
+			int hdmi1 = list.Items.Cast<ListViewItem>().First(i => i.Text == "HDMI 1").Index;
+			Pick(mode, Edit<ComboBox>(list, hdmi1, 3), "Component1");
+			AnswerBox("Input Settings", "OK");
+			cec.Text = "ON";
+			Assert.Equal("OFF", cec.Text);
+		}
+
+		[Fact]
+		public void TunerNamesModesAndAMStep()
+		{
+			Run("Tuner");
+		}
+
+		static void Tuner(Form1 form)
+		{
+			object mode = Get<object>(form, "TunerMode");
+			ListView fm = Get<ListView>(form, "listViewFM"), am = Get<ListView>(form, "listViewTnrAM");
+			RoundTrip(form, "TunerMode", "FM", Cells(fm, 0, 1, 3), () =>
+			{
+				Type(mode, Edit<TextBox>(fm, 0, 1), "News");
+				ComboBox stereo = Edit<ComboBox>(fm, 0, 3);
+				Pick(mode, stereo, stereo.Text == "MONO" ? "STEREO" : "MONO");
+			});
+
+			// Changing the AM step, once confirmed, resets every AM preset.
+			RadioButton step10 = Get<RadioButton>(form, "radioButtonTnrAM10"), step9 = Get<RadioButton>(form, "radioButtonAM9");
+			RoundTrip(form, "TunerMode", "AM", () => step10.Checked + Cells(am, 0, 1, 2)(), () =>
+			{
+				Assert.Equal("News", am.Items[0].SubItems[1].Text.Trim());
+				AnswerBox("Tuner Settings - AM", "Yes");
+				(step10.Checked ? step9 : step10).Checked = true;
+				Assert.Equal("AM  1", am.Items[0].SubItems[1].Text);
 			});
 		}
 	}
