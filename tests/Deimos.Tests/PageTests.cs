@@ -125,7 +125,7 @@ namespace Deimos.Tests
 			try
 			{
 				Assert.True((bool)Call(page, set, 0));
-				Get<IPSTRSettings>(form, "m_iStrDataIF").SaveSettings(csv);
+				Get<IPSTRSettings>(page, "m_iStrDataIF").SaveSettings(csv);
 				var fresh = new IPSTRSettingsClass();
 				fresh.SelectModel(1);
 				fresh.LoadSettings(csv);
