@@ -148,6 +148,9 @@ namespace Deimos.Tests
 			for (Control c = list; c.Parent != null; c = c.Parent)
 				if (c is TabPage && c.Parent.Name != "tabControlSetting")
 					((TabControl)c.Parent).SelectedTab = (TabPage)c;
+			Assert.NotEqual(IntPtr.Zero, list.Handle);
+			list.Items[row].Selected = true;
+			list.FocusedItem = list.Items[row];
 			Application.DoEvents();
 			System.Drawing.Rectangle cell = list.Items[row].SubItems[col].Bounds;
 			var args = new MouseEventArgs(MouseButtons.Left, 2, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
@@ -334,6 +337,72 @@ namespace Deimos.Tests
 				AnswerBox("Tuner Settings - AM", "Yes");
 				(step10.Checked ? step9 : step10).Checked = true;
 				Assert.Equal("AM  1", am.Items[0].SubItems[1].Text);
+			});
+		}
+			/// <summary>Picks the entry after the shown one in a pull-down editor.</summary>
+		static void PickNext(object mode, ComboBox pullDown)
+		{
+			Pick(mode, pullDown, (string)pullDown.Items[(pullDown.SelectedIndex + 1) % pullDown.Items.Count]);
+		}
+
+		[Fact]
+		public void SiriusAndSHOUTcastPresets()
+		{
+			Run("Presets");
+		}
+
+		static void Presets(Form1 form)
+		{
+			object sirius = Get<object>(form, "TunerSIRIUSMode"), shout = Get<object>(form, "SHOUTcastMode");
+			ListView sr = Get<ListView>(form, "listViewTnrSIRIUS"), sc = Get<ListView>(form, "listViewSHOUT");
+			RoundTrip(form, "TunerSIRIUSMode", "SR", Cells(sr, 1, 1, 2, 3), () => PickNext(sirius, Edit<ComboBox>(sr, 1, 1)));
+			RoundTrip(form, "SHOUTcastMode", "", Cells(sc, 1, 1, 2), () =>
+			{
+				Type(shout, Edit<TextBox>(sc, 1, 1), "Talk");
+				Type(shout, Edit<TextBox>(sc, 1, 2), "http://127.0.0.1:8000/talk");
+			});
+		}
+
+		[Fact]
+		public void IRPresetCodesAndMacros()
+		{
+			Run("IRCodes");
+		}
+
+		static void IRCodes(Form1 form)
+		{
+			object mode = Get<object>(form, "IRCodeMode");
+			ListView inputs = Get<ListView>(form, "listViewIRInput"), macro = Get<ListView>(form, "listViewMacro");
+			RoundTrip(form, "IRCodeMode", "Preset", Cells(inputs, 0, 1, 2, 3), () =>
+			{
+				Pick(mode, Edit<ComboBox>(inputs, 0, 1), "DVD");
+				PickNext(mode, Edit<ComboBox>(inputs, 0, 2));
+				PickNext(mode, Edit<ComboBox>(inputs, 0, 3));
+			});
+			TextBox name = Get<TextBox>(form, "textBoxIRName");
+			RoundTrip(form, "IRCodeMode", "Macro", () => name.Text.TrimEnd() + Cells(macro, 0, 3)(), () =>
+			{
+				name.Text = "Movie";
+				PickNext(mode, Edit<ComboBox>(macro, 0, 3));
+			});
+		}
+
+		[Fact]
+		public void NetworkSettingsAndControllers()
+		{
+			Run("Network");
+		}
+
+		static void Network(Form1 form)
+		{
+			TextBox name = Get<TextBox>(form, "textBoxNetName"), ip4 = Get<TextBox>(form, "textBoxNetIPAd4"), port = Get<TextBox>(form, "textBoxNetProxyPort");
+			CheckBox auto = Get<CheckBox>(form, "checkBoxNetAutoPerm");
+			RoundTrip(form, "NetWorkMode", "", Texts(name, ip4, port, auto), () =>
+			{
+				name.Text = "Den";
+				ip4.Text = "77";
+				port.Text = "3128";
+				auto.Checked = !auto.Checked;
 			});
 		}
 	}
