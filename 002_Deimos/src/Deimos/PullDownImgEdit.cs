@@ -86,7 +86,8 @@ namespace Deimos
 		private void m_PullDownImgEdit_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			bChangeFlag = true;
-			Choiced(this, EventArgs.Empty);
+			// Raised from the message loop, as in PullDownEdit.
+			m_LV.BeginInvoke((MethodInvoker)delegate { Choiced(this, EventArgs.Empty); });
 		}
 
 		/// <summary>
@@ -104,6 +105,8 @@ namespace Deimos
 		{
 			if(null != m_PullDownImgEdit)
 			{
+				// A focused box loses its focus while it is disposed; that is no end of an edit.
+				m_PullDownImgEdit.LostFocus -= new EventHandler(m_PullDownImgEdit_LostFocus);
 				m_PullDownImgEdit.Dispose();
 				m_PullDownImgEdit = null;
 			}

@@ -57,6 +57,8 @@ namespace Deimos
 		{
 			if(null != m_UpDownEdit)
 			{
+				// A focused box loses its focus while it is disposed; that is no end of an edit.
+				m_UpDownEdit.LostFocus -= new EventHandler(m_UpDownEdit_LostFocus);
 				m_UpDownEdit.Dispose();
 				m_UpDownEdit = null;
 			}
