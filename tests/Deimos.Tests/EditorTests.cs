@@ -196,6 +196,7 @@ namespace Deimos.Tests
 			InputSetting input = ShowInputs(1, out lv);
 			DoubleClick(lv, 0, 1);
 			lv.Controls.OfType<ComboBox>().Single().SelectedIndex = 2;
+			Application.DoEvents();
 			Assert.Empty(lv.Controls.OfType<ComboBox>());
 			Assert.Equal(2, WrittenBD(input).m_nIcon);	// ICON_PC.png
 		}

@@ -146,6 +146,7 @@ namespace Deimos.Tests
 				page.EditCell<TextBox>(0, 1).Text = "4.25";
 				page.Speaker.DestroyAllEditWindow(true);
 				page.EditCell<ComboBox>(9, 2).SelectedIndex = 0;
+				Application.DoEvents();
 				page.Ctl.textBoxSpkSeatingPosition.Text = "SOFA";
 				page.Ctl.comboSpkSpeakerPattern.SelectedIndex = 27;
 				page.Ctl.comboBoxSpkSpkInpedance.SelectedIndex = 0;
@@ -186,6 +187,7 @@ namespace Deimos.Tests
 				page.Read(1);
 				page.Ctl.comboBoxSpkSurBackAssign.SelectedIndex = 2;
 				page.EditCell<ComboBox>(3, 2).SelectedIndex = 40;
+				Application.DoEvents();
 				Assert.True(page.Speaker.SetDataToIF(0));
 				dataIF.SaveSettings(strFile);
 			}

@@ -222,7 +222,9 @@ namespace Deimos
 			bChangeFlag = true;
 
 			//SelectedIndexChanged
-			Choiced(this, EventArgs.Empty);
+			// Raised from the message loop: the handler disposes the box, which Mono's ComboBox
+			// still uses after a key has changed the selection.
+			m_LV.BeginInvoke((MethodInvoker)delegate { Choiced(this, EventArgs.Empty); });
 		}
 		/// <summary>
 		/// Edit-Windowの再描画
