@@ -36,14 +36,12 @@ namespace Deimos.Tests
 
 		static void ClearPickerRegistry()
 		{
-			string vendor = (string)typeof(SelectModel).GetField("REG_VENDORNAME", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			string product = (string)typeof(SelectModel).GetField("REG_PRODUCTNAME", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-			Registry.CurrentUser.DeleteSubKeyTree("Software\\" + vendor + "\\" + product, false);
+			Registry.CurrentUser.DeleteSubKeyTree(Form1Tests.RegistryPath, false);
 		}
 
 		static T Get<T>(object o, string name)
 		{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+			return Form1Tests.Get<T>(o, name);
 		}
 
 		static void Call(object o, string name, params object[] args)
@@ -53,36 +51,17 @@ namespace Deimos.Tests
 
 		static bool PumpUntil(Func<bool> done, int ms = 8000)
 		{
-			DateTime end = DateTime.Now.AddMilliseconds(ms);
-			while (!done() && DateTime.Now < end)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-			return done();
+			return Form1Tests.PumpUntil(done, ms);
 		}
 
-		/// <summary>
-		/// Answers the next modal box that matches, from a timer that runs in the box's own loop.
-		/// </summary>
 		static void Answer(Func<Form, bool> which, Action<Form> answer)
 		{
-			var timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += delegate
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && which(f));
-				if (box != null)
-				{
-					timer.Stop();
-					answer(box);
-				}
-			};
-			timer.Start();
+			Form1Tests.Answer(which, answer);
 		}
 
 		static void Click(Form box, string text)
 		{
-			box.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
+			Form1Tests.Click(box, text);
 		}
 
 		/// <summary>Opens the picker as the program does and waits for the search to end.</summary>

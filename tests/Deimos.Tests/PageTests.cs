@@ -2,11 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Reflection.Emit;
-using System.Threading;
 using System.Windows.Forms;
 using IPSTRDataIFLib;
-using Microsoft.Win32;
 using Xunit;
 
 namespace Deimos.Tests
@@ -19,75 +16,20 @@ namespace Deimos.Tests
 	/// </summary>
 	public class PageTests
 	{
-		static AppDomain s_Domain;
-
-		[Serializable]
-		class Job
-		{
-			public string m_Name;
-
-			public void Run()
-			{
-				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-				using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\" + Form1.REG_VENDORNAME + "\\" + Form1.REG_PRODUCTNAME))
-				{
-					key.SetValue("FirstlyDiscoveredOnly", 1);
-					key.SetValue("ChangeAvReceiver", 0);
-				}
-				Form1 form = null;
-				try
-				{
-					form = new Form1(new string[0]);
-					form.Show();
-					Assert.True(PumpUntil(() => form.Visible));
-					typeof(PageTests).GetMethod(m_Name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { form });
-				}
-				catch (TargetInvocationException e)
-				{
-					throw new Exception(e.InnerException.ToString());
-				}
-				finally
-				{
-					foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-						f.Dispose();
-				}
-			}
-		}
-
+		/// <summary>Runs the page job in the program's domain, with the main window open on the A56.</summary>
 		static void Run(string job)
 		{
-			if (s_Domain == null)
-			{
-				string dir = AppDomain.CurrentDomain.SetupInformation.ApplicationBase;
-				AssemblyBuilder host = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("PageTestHost"), AssemblyBuilderAccess.Save, dir);
-				TypeBuilder type = host.DefineDynamicModule("PageTestHost.exe", "PageTestHost.exe").DefineType("Host", TypeAttributes.Public);
-				MethodBuilder main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), new[] { typeof(string[]) });
-				main.GetILGenerator().Emit(OpCodes.Ret);
-				type.CreateType();
-				host.SetEntryPoint(main);
-				host.Save("PageTestHost.exe");
-				AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
-				setup.ShadowCopyFiles = "false";
-				s_Domain = AppDomain.CreateDomain("PageTests", null, setup);
-				s_Domain.ExecuteAssembly(Path.Combine(dir, "PageTestHost.exe"));
-			}
-			s_Domain.DoCallBack(new Job { m_Name = job }.Run);
+			Form1Tests.Run(job, typeof(PageTests));
 		}
 
 		static bool PumpUntil(Func<bool> done)
 		{
-			DateTime end = DateTime.Now.AddSeconds(10);
-			while (!done() && DateTime.Now < end)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
-			return done();
+			return Form1Tests.PumpUntil(done);
 		}
 
 		static T Get<T>(object o, string name)
 		{
-			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+			return Form1Tests.Get<T>(o, name);
 		}
 
 		static object Call(object o, string name, params object[] args)
@@ -177,16 +119,7 @@ namespace Deimos.Tests
 		/// <summary>Clicks a button of the next message box with this title, from a timer of the message loop.</summary>
 		static void AnswerBox(string title, string button)
 		{
-			var timer = new System.Windows.Forms.Timer { Interval = 100 };
-			timer.Tick += delegate
-			{
-				Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && !(f is Form1) && f.Text == title);
-				if (box == null)
-					return;
-				timer.Stop();
-				box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
-			};
-			timer.Start();
+			Form1Tests.Answer(f => !(f is Form1) && f.Text == title, box => Form1Tests.Click(box, button));
 		}
 
 		static Func<string> Cells(ListView list, int row, params int[] cols)
@@ -205,8 +138,9 @@ namespace Deimos.Tests
 			Run("AutoCalibration");
 		}
 
-		static void AutoCalibration(Form1 form)
+		static void AutoCalibration()
 		{
+			Form1 form = Form1Tests.Open(0);
 			TrackBar bar = Get<TrackBar>(form, "trackBarGain31");
 			RoundTrip(form, "AutoCalibMode", "", Texts(bar), () => bar.Value = bar.Value == bar.Maximum ? bar.Minimum : bar.Value + 1);
 		}
@@ -217,8 +151,9 @@ namespace Deimos.Tests
 			Run("Surround");
 		}
 
-		static void Surround(Form1 form)
+		static void Surround()
 		{
+			Form1 form = Form1Tests.Open(0);
 			ComboBox dcs = Get<ComboBox>(form, "comboBoxSurHDDCS"), gain = Get<ComboBox>(form, "comboBoxSurrHighGain");
 			RoundTrip(form, "SurroundMode", "", Texts(dcs, gain), () =>
 			{
@@ -233,8 +168,9 @@ namespace Deimos.Tests
 			Run("EQ");
 		}
 
-		static void EQ(Form1 form)
+		static void EQ()
 		{
+			Form1 form = Form1Tests.Open(0);
 			TrackBar bass = Get<TrackBar>(form, "trackBarEQSrBass");
 			NumericUpDown treble = Get<NumericUpDown>(form, "numericUpDownEQFHTreble");
 			RoundTrip(form, "EQSettingMode", "", Texts(bass, Get<TextBox>(form, "textBoxEQFHTreble")), () =>
@@ -249,8 +185,9 @@ namespace Deimos.Tests
 			Run("MultiZone");
 		}
 
-		static void MultiZone(Form1 form)
+		static void MultiZone()
 		{
+			Form1 form = Form1Tests.Open(0);
 			ComboBox zone2 = Get<ComboBox>(form, "comboBox12VZone2"), lineOut = Get<ComboBox>(form, "comboBoxMultiZone");
 			ListView inputs = Get<ListView>(form, "listViewMainZone");
 			TrackBar volume = Get<TrackBar>(form, "trackBarPVMain");
@@ -272,8 +209,9 @@ namespace Deimos.Tests
 			Run("InputIndividual");
 		}
 
-		static void InputIndividual(Form1 form)
+		static void InputIndividual()
 		{
+			Form1 form = Form1Tests.Open(0);
 			object mode = Get<object>(form, "InputMode");
 			ListView list = Get<ListView>(form, "listViewInpSouceList");
 			RoundTrip(form, "InputMode", "Individual", Cells(list, 0, 2, 3, 4), () =>
@@ -291,8 +229,9 @@ namespace Deimos.Tests
 			Run("InputGlobal");
 		}
 
-		static void InputGlobal(Form1 form)
+		static void InputGlobal()
 		{
+			Form1 form = Form1Tests.Open(0);
 			object mode = Get<object>(form, "InputMode");
 			ComboBox cec = Get<ComboBox>(form, "comboBoxInpContHDMI"), resolution = Get<ComboBox>(form, "comboBoxInpResolution");
 			RoundTrip(form, "InputMode", "Global", Texts(cec, resolution, Get<ComboBox>(form, "comboBoxInpDualMono")), () =>
@@ -318,8 +257,9 @@ namespace Deimos.Tests
 			Run("Tuner");
 		}
 
-		static void Tuner(Form1 form)
+		static void Tuner()
 		{
+			Form1 form = Form1Tests.Open(0);
 			object mode = Get<object>(form, "TunerMode");
 			ListView fm = Get<ListView>(form, "listViewFM"), am = Get<ListView>(form, "listViewTnrAM");
 			RoundTrip(form, "TunerMode", "FM", Cells(fm, 0, 1, 3), () =>
@@ -351,8 +291,9 @@ namespace Deimos.Tests
 			Run("Presets");
 		}
 
-		static void Presets(Form1 form)
+		static void Presets()
 		{
+			Form1 form = Form1Tests.Open(0);
 			object sirius = Get<object>(form, "TunerSIRIUSMode"), shout = Get<object>(form, "SHOUTcastMode");
 			ListView sr = Get<ListView>(form, "listViewTnrSIRIUS"), sc = Get<ListView>(form, "listViewSHOUT");
 			RoundTrip(form, "TunerSIRIUSMode", "SR", Cells(sr, 1, 1, 2, 3), () => PickNext(sirius, Edit<ComboBox>(sr, 1, 1)));
@@ -369,8 +310,9 @@ namespace Deimos.Tests
 			Run("IRCodes");
 		}
 
-		static void IRCodes(Form1 form)
+		static void IRCodes()
 		{
+			Form1 form = Form1Tests.Open(0);
 			object mode = Get<object>(form, "IRCodeMode");
 			ListView inputs = Get<ListView>(form, "listViewIRInput"), macro = Get<ListView>(form, "listViewMacro");
 			RoundTrip(form, "IRCodeMode", "Preset", Cells(inputs, 0, 1, 2, 3), () =>
@@ -393,8 +335,9 @@ namespace Deimos.Tests
 			Run("Network");
 		}
 
-		static void Network(Form1 form)
+		static void Network()
 		{
+			Form1 form = Form1Tests.Open(0);
 			TextBox name = Get<TextBox>(form, "textBoxNetName"), ip4 = Get<TextBox>(form, "textBoxNetIPAd4"), port = Get<TextBox>(form, "textBoxNetProxyPort");
 			CheckBox auto = Get<CheckBox>(form, "checkBoxNetAutoPerm");
 			RoundTrip(form, "NetWorkMode", "", Texts(name, ip4, port, auto), () =>
