@@ -173,8 +173,7 @@ namespace Deimos.Tests
 			m_Form.Show();
 			Assert.True(input.GetIndividualDataFromIF(1));
 			input.DisplayIndivData();
-			// No DoEvents here: under Mono the list's draw handler, which sets sub-item fonts and
-			// colours, keeps the list repainting, so the queue never empties.
+			Application.DoEvents();
 			return input;
 		}
 
@@ -199,6 +198,26 @@ namespace Deimos.Tests
 			Application.DoEvents();
 			Assert.Empty(lv.Controls.OfType<ComboBox>());
 			Assert.Equal(2, WrittenBD(input).m_nIcon);	// ICON_PC.png
+		}
+
+		/// <summary>
+		/// A key that moves the choice of a dropped-down pull-down picks it; under Mono the box is
+		/// still in use after its SelectedIndexChanged, so the pick must not dispose it there.
+		/// </summary>
+		[Fact]
+		public void KeyInAnOpenPullDownPicks()
+		{
+			ListView lv;
+			InputSetting input = ShowInputs(1, out lv);
+			DoubleClick(lv, 0, 3);
+			ComboBox box = lv.Controls.OfType<ComboBox>().Single();
+			box.DroppedDown = true;
+			string next = (string)box.Items[box.SelectedIndex + 1];
+			object[] keyDown = { Message.Create(box.Handle, 0x0100, (IntPtr)Keys.Down, IntPtr.Zero) };
+			typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, keyDown);
+			Application.DoEvents();
+			Assert.Empty(lv.Controls.OfType<ComboBox>());
+			Assert.Equal(next, lv.Items[0].SubItems[3].Text);
 		}
 
 		[Theory]
