@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -23,14 +24,51 @@ namespace Deimos.Tests
 
 		static AppDomain s_Domain;
 
-		/// <summary>Runs one job in the program's domain; a failure comes back as its text.</summary>
+		/// <summary>
+		/// Runs one job in the program's domain on the domain's one UI thread, as the program has
+		/// one: Mono's WinForms context posts to the thread that first used it, and xunit runs the
+		/// tests on changing threads. A job that does not end within JOB_BOUND fails with its name,
+		/// and so does every job after it, since the UI thread is still held.
+		/// </summary>
 		[Serializable]
 		class Job
 		{
+			const int JOB_BOUND = 120000;
+
+			static readonly BlockingCollection<Action> s_Jobs = new BlockingCollection<Action>();
+			static Thread s_UIThread;
+			static string s_Running;
+
 			public string m_Name;
 			public Type m_Type;
 
 			public void Run()
+			{
+				if (s_Running != null)
+					throw new Exception(m_Name + " not started: the UI thread still runs " + s_Running);
+				if (s_UIThread == null)
+				{
+					s_UIThread = new Thread(() => { foreach (Action job in s_Jobs.GetConsumingEnumerable()) job(); }) { IsBackground = true, Name = "UI" };
+					s_UIThread.SetApartmentState(ApartmentState.STA);
+					s_UIThread.Start();
+				}
+				string error = null;
+				var done = new ManualResetEvent(false);
+				s_Running = m_Name;
+				s_Jobs.Add(() =>
+				{
+					try { RunHere(); }
+					catch (Exception e) { error = e.Message; }
+					s_Running = null;
+					done.Set();
+				});
+				if (!done.WaitOne(JOB_BOUND))
+					throw new TimeoutException(m_Name + " did not end within " + JOB_BOUND / 1000 + " s");
+				if (error != null)
+					throw new Exception(error);
+			}
+
+			void RunHere()
 			{
 				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 				ResetRegistry();
