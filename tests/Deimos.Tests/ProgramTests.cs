@@ -181,6 +181,24 @@ namespace Deimos.Tests
 			form.Dispose();
 		}
 
+		static void RunMain()
+		{
+			typeof(Form1).Assembly.GetType("Deimos.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+		}
+
+		[Fact]
+		public void MainEndsWhenThePickerIsClosed()
+		{
+			Run("CloseAtStart");
+		}
+
+		static void CloseAtStart()
+		{
+			Answer(f => f is SelectModel && Get<ListView>(f, "listView_Model").Items.Count > 0, picker => Get<Button>(picker, "button_Close").PerformClick());
+			// Main does not return if the closed window goes on to read the receiver.
+			RunMain();
+		}
+
 		[Fact]
 		public void MainRunsANewWindowInChangeModeAfterChangeReceiver()
 		{
@@ -210,7 +228,7 @@ namespace Deimos.Tests
 				Get<ListView>(picker, "listView_Model").Items[A56].Selected = true;
 				Get<Button>(picker, "button_OK").PerformClick();
 			});
-			typeof(Form1).Assembly.GetType("Deimos.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+			RunMain();
 			Assert.True(changeMode);
 		}
 	}

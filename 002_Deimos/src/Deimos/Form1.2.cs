@@ -719,6 +719,12 @@ namespace Deimos
 
         private void Form1_Shown(object sender, EventArgs e)
         {
+            // Mono raises Shown even for a form that Form1_Load has closed; Windows does not.
+            if (IsDisposed)
+            {
+                return;
+            }
+
             //　プログレスバー閉じる
             PostMessage((IntPtr)m_hWndSplash, WM_USER_SPLASH, (IntPtr)SPLASH_MSG_COMPLETED, (IntPtr)0);
 
