@@ -218,6 +218,7 @@ namespace Deimos.Tests
 				Assert.Equal(shown, pages.TabCount);
 				Assert.Equal(shown, list.Items.Count);
 				Assert.Same(Get<TabPage>(form, "tabSystem"), pages.TabPages[pages.TabCount - 1]);
+				Assert.True(pages.SelectedTab.Visible);
 				// The first page is shown selected (offset 2), the others normal (offset 1).
 				int first = Enumerable.Range(0, 11).First(i => (flags & (1 << i)) != 0);
 				Assert.Equal(first * 3 + 2, list.Items[0].ImageIndex);
@@ -342,6 +343,7 @@ namespace Deimos.Tests
 			TabControl pages = Get<TabControl>(form, "tabControlSetting");
 			Assert.Equal(1, pages.TabCount);
 			Assert.Same(Get<TabPage>(form, "tabSystem"), pages.TabPages[0]);
+			Assert.True(Get<Button>(form, "buttonSysUpdate").Visible);
 			Assert.False(Get<ListView>(form, "listViewSetting").Enabled);
 			Assert.False(Get<Button>(form, "buttonMainWrite").Enabled);
 			form.Close();

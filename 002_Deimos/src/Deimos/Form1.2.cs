@@ -766,6 +766,8 @@ namespace Deimos
                 {
                     tabControlSetting.TabPages[0].Dispose();
                 }
+                // Mono leaves the page that moved into the selected place hidden.
+                tabControlSetting.SelectedTab.Show();
             }
             listViewSetting.Focus();
         }

@@ -97,6 +97,8 @@ namespace Deimos
                 // always checks 0x0001.
                 iShow >>= 1;
             }
+            // Mono leaves the page that moved into the selected place hidden.
+            tabControlSetting.SelectedTab.Show();
 
             // モードリスト作成
             int index = 0;

@@ -3246,9 +3246,9 @@ namespace Deimos
             // 
             // radioButtonTnrAM10
             // 
-            this.radioButtonTnrAM10.AutoSize = true;
             this.radioButtonTnrAM10.Location = new System.Drawing.Point(140, 8);
             this.radioButtonTnrAM10.Name = "radioButtonTnrAM10";
+            this.radioButtonTnrAM10.Size = new System.Drawing.Size(70, 20);
             this.radioButtonTnrAM10.TabIndex = 1;
             this.radioButtonTnrAM10.TabStop = true;
             this.radioButtonTnrAM10.Text = "10kHz";
@@ -3256,9 +3256,9 @@ namespace Deimos
             // 
             // radioButtonAM9
             // 
-            this.radioButtonAM9.AutoSize = true;
             this.radioButtonAM9.Location = new System.Drawing.Point(220, 8);
             this.radioButtonAM9.Name = "radioButtonAM9";
+            this.radioButtonAM9.Size = new System.Drawing.Size(70, 20);
             this.radioButtonAM9.TabIndex = 2;
             this.radioButtonAM9.Text = "9kHz";
             this.radioButtonAM9.UseVisualStyleBackColor = true;
