@@ -18,11 +18,17 @@ namespace Deimos.Tests
 		const int RECEIVERS = 6;
 
 		readonly IPSTRSettingsClass m_IF = new IPSTRSettingsClass();
+		readonly Control m_UI = new Control();
 
 		public DialogTests()
 		{
-			// The stand-in posts its events to the context the search starts on, as on the UI thread.
-			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			// The stand-in posts its events to the context the search starts on, as on the UI
+			// thread: here this test's thread. Mono's own WinForms context, which each new control
+			// installs, posts to the thread that first made a control, which may be another test's.
+			// The control is not disposed, as the context stays on the runner's thread.
+			m_UI.CreateControl();
+			WindowsFormsSynchronizationContext.AutoInstall = false;
+			SynchronizationContext.SetSynchronizationContext(new SystemSettingTests.FormContext(m_UI));
 			ClearPickerRegistry();
 		}
 
@@ -31,6 +37,7 @@ namespace Deimos.Tests
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
 				f.Close();
 			m_IF.Terminate();
+			WindowsFormsSynchronizationContext.AutoInstall = true;
 			ClearPickerRegistry();
 		}
 

@@ -120,7 +120,7 @@ namespace Deimos.Tests
 		/// Posts to this test's thread, the program's one UI thread; Mono's own WinForms context
 		/// posts to the first thread that created a control, which may be another test's.
 		/// </summary>
-		private sealed class FormContext : SynchronizationContext
+		internal sealed class FormContext : SynchronizationContext
 		{
 			private readonly Control m_Control;
 
