@@ -145,7 +145,7 @@ namespace Deimos.Tests
 		/// <summary>
 		/// Answers the next modal window that matches, from a timer that runs in its own loop.
 		/// </summary>
-		internal static void Answer(Func<Form, bool> which, Action<Form> answer)
+		internal static System.Windows.Forms.Timer Answer(Func<Form, bool> which, Action<Form> answer)
 		{
 			var timer = new System.Windows.Forms.Timer { Interval = 100 };
 			timer.Tick += delegate
@@ -158,6 +158,7 @@ namespace Deimos.Tests
 				}
 			};
 			timer.Start();
+			return timer;
 		}
 
 		/// <summary>Clicks the button with this text in a message box or dialog.</summary>
@@ -313,6 +314,51 @@ namespace Deimos.Tests
 			form.Close();
 			Assert.True(form.IsDisposed);
 			Assert.Null(Get<IPSTRSettings>(form, "m_iStrDataIF"));
+		}
+
+		[Fact]
+		public void AFailedWriteOnClosingKeepsTheWindowAndItsChanges()
+		{
+			Run("FailedWriteOnClose");
+		}
+
+		static void FailedWriteOnClose()
+		{
+			Form1 form = Open(A56);
+			ChangeGain(form);
+			DataIF(form).Terminate();	// the receiver is gone, so the write fails
+			Answer(f => f.Text == Deimos.Properties.Resources.WriteToAVRcv, box => Click(box, "Yes"));
+			Get<Button>(form, "buttonChangeModel").PerformClick();
+			Assert.False(form.IsDisposed);
+			Assert.False(form.IsChangeAvReceiver());
+			Assert.True(IsParamUpdated(form));
+			Assert.Equal(Cursors.Arrow, form.Cursor);
+		}
+
+		[Fact]
+		public void AFailureAfterTheWriteIsShownAndClosesTheWindow()
+		{
+			Run("FailureAfterWrite");
+		}
+
+		static void FailureAfterWrite()
+		{
+			Form1 form = Open(A56);
+			ChangeGain(form);
+			// The re-read after the write brings a channel number that the SIRIUS list cannot show.
+			SIRIUS_TUNER_PRESET_SETTINGS sr;
+			((IIPSTRSettings)DataIF(form)).GetSRTunerPresetSettings(out sr, 1);
+			sr.m_SR[0].m_nCHNumber = 300;
+			((IIPSTRSettings)DataIF(form)).PutSRTunerPresetSettings(ref sr, 1);
+
+			string error = null;
+			var errorBox = Answer(f => !(f is Form1) && f.Text == Form1.REG_PRODUCTNAME, box => { error = Get<string>(box, "msgbox_text"); Click(box, "OK"); });
+			Answer(f => f.Text == Deimos.Properties.Resources.WriteToAVRcv, box => Click(box, "Yes"));
+			Get<Button>(form, "buttonMainWrite").PerformClick();
+			errorBox.Stop();
+			Assert.NotNull(error);
+			Assert.False(Get<bool>(form, "m_bLock"));
+			Assert.True(form.IsDisposed);
 		}
 
 		[Fact]

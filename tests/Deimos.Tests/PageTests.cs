@@ -329,6 +329,55 @@ namespace Deimos.Tests
 			});
 		}
 
+		/// <summary>Reads every page again from the receiver, as the Read button does.</summary>
+		static void ReadAll(Form1 form)
+		{
+			AnswerBox(Deimos.Properties.Resources.ReadFromAVRcv, "Yes");
+			Get<Button>(form, "buttonMainRead").PerformClick();
+			Assert.False(form.IsDisposed);
+			Assert.False(Form1Tests.IsParamUpdated(form));
+		}
+
+		[Fact]
+		public void CommonIRSlotWithAnUnnamedCategoryIsRead()
+		{
+			Run("UnnamedIRCategory");
+		}
+
+		static void UnnamedIRCategory()
+		{
+			Form1 form = Form1Tests.Open(0);
+			IPSTRSettings dataIF = Get<IPSTRSettings>(form, "m_iStrDataIF");
+			IR_CODE_PRESET_SETTINGS ir;
+			dataIF.GetIRCodePresetSettings(out ir, 1);
+			ir.m_CCTV.m_nCategory = 20;		// a category this program has no name for
+			dataIF.PutIRCodePresetSettings(ref ir, 1);
+			ReadAll(form);
+			Assert.Equal("", Get<ListView>(form, "listViewIRCommon").Items[0].SubItems[0].Text);
+		}
+
+		[Fact]
+		public void ManualAddressesAreReadWithoutAQuestion()
+		{
+			Run("ManualAddresses");
+		}
+
+		static void ManualAddresses()
+		{
+			Form1 form = Form1Tests.Open(0);
+			IPSTRSettings dataIF = Get<IPSTRSettings>(form, "m_iStrDataIF");
+			NETWORK_SETTINGS net;
+			dataIF.GetNetworkSettings(out net, 1);
+			net.m_nIPSetup = 1;		// Manual
+			dataIF.PutNetworkSettings(ref net, 1);
+			bool asked = false;
+			var question = Form1Tests.Answer(f => f.Text == "Network Settings", box => { asked = true; Form1Tests.Click(box, "No"); });
+			ReadAll(form);
+			question.Stop();
+			Assert.False(asked);
+			Assert.Equal("Manual", Get<ComboBox>(form, "comboBoxNetIPAuto").Text);
+		}
+
 		[Fact]
 		public void NetworkSettingsAndControllers()
 		{

@@ -45,6 +45,8 @@ namespace Deimos.Tests
 				Assert.True(Get<bool>(form, "m_bIsOfflineMode"));
 				Assert.Equal(enumModelCode.N21, ModelInfo.GetCode());
 				Assert.Equal(Enumerable.Range(0, 11).Count(i => ((int)ModelInfo.GetShowTabFlags() & (1 << i)) != 0), Get<TabControl>(form, "tabControlSetting").TabCount);
+				// No receiver was read, so no controllers are listed.
+				Assert.Empty(Get<ListView>(form, "listViewNetClientConnect").Items);
 				form.Close();
 				Assert.True(form.IsDisposed);
 			}

@@ -50,6 +50,14 @@ namespace Deimos.Tests
 			Assert.Equal(new[] { min, max }, new[] { nMin, nMax });
 		}
 
+		[Theory]
+		[InlineData(100, 1, "87.6MHz")]
+		[InlineData(10, 1, "87.51MHz")]		// a step finer than 0.1 MHz keeps its second decimal
+		public void FMFrequencyTextShowsTheStep(int step, int steps, string expected)
+		{
+			Assert.Equal(expected, new Tuner.FMFrequency { Integer = steps }.ToFreqString(step));
+		}
+
 		static IRCodeManager Table(enumModelDestination dest)
 		{
 			switch (dest)

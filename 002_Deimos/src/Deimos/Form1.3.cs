@@ -340,8 +340,7 @@ namespace Deimos
         private void buttonMainWrite_Click(object sender, EventArgs e)
         {
 
-            // The empty catch discards any exception from the check, the write or the re-read
-            // without a message.
+            // An exception from the check, the write or the re-read is shown to the user.
             try
             {
                 // Tuner Feb.14.2011 To prevent writing an error parameter.
@@ -368,7 +367,7 @@ namespace Deimos
                 }
 
                 // Input is locked for the whole confirm, write, restart and re-read sequence.
-                // UnLock is skipped if an exception reaches the catch.
+                // An exception that reaches the catch unlocks it there.
                 Lock();
 
                 // 書き込み処理＆成功するならば再読み込み
@@ -383,8 +382,16 @@ namespace Deimos
                     ForceClose();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, REG_PRODUCTNAME);
+                // After Lock the device state is unknown, as after a failed write, so the form
+                // closes.
+                if (IsLock())
+                {
+                    UnLock();
+                    ForceClose();
+                }
             }
         }
 

@@ -428,12 +428,16 @@ namespace Deimos
 					MyDialog.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 					MyDialog.ShowDialog();
 
-					// On failure, ParamUpdatedAll(false) is skipped, so the change flags stay set.
+					// On failure, ParamUpdatedAll(false) is skipped, so the change flags stay set, and
+					// the close is cancelled as by Cancel, so the changes can be written again.
 					if(MyDialog.m_CallbackResult == false)
 					{
 						//例外がキャッチされた時
 						//trueを受け取るのはコールバック関数でMessageBoxから抜けた時でerrflgのfalseのとき
 						//OnClosingの処理中であることを忘れないように
+						Cursor = Cursors.Arrow;
+						m_bChangeAvReceiver = false;
+						e.Cancel = true;
 						return;		//メッセージループにもどる
 					}
 					

@@ -1350,19 +1350,19 @@ namespace Deimos
 			// Common
 			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[0].SubItems[0].Text;
 			// Any common slot whose label starts with "TV" gets "(common)" appended. This keeps it
-			// distinct from the TV input's name in the macro component list. Substring(0,2) needs
-			// a label at least 2 characters long.
-			if( m_strMacroNames[iCount].Substring(0,2) == "TV" )
+			// distinct from the TV input's name in the macro component list. A category with no
+			// name leaves the label empty.
+			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
 			m_arrMacroItemValue[iCount++] = 17;			
 			
 			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[1].SubItems[0].Text;
-			if( m_strMacroNames[iCount].Substring(0,2) == "TV" )
+			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
 			m_arrMacroItemValue[iCount++] = 18;			
 
 			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[2].SubItems[0].Text;
-			if( m_strMacroNames[iCount].Substring(0,2) == "TV" )
+			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
 
 			// Common3's component value is mc_iMacroInputCount (19), the same index used for the

@@ -376,9 +376,11 @@ namespace Deimos
             NetWorkCtl.buttonNetRemoveAll.Click +=
                 new System.EventHandler(this.buttonNetRemoveAll_Click);
 
-            // This fills sample controllers before any device read, and they stay until
+#if DEBUG
+            // Debug builds fill sample controllers before any device read, and they stay until
             // GetDataFromIF is called with iFromIPSTR equal to 1.
             SetTestData();
+#endif
             // The handler is attached only after setup, so filling the name box during Init does
             // not mark the page as changed.
             this.m_textBoxNetName.TextChanged +=
@@ -910,9 +912,10 @@ namespace Deimos
             }
             else
             {
-                // Switching to Manual asks for confirmation. Answering No puts the combo back to
-                // Auto and leaves the field state unchanged.
-                if (MessageBox.Show(Resources.ChangeIPMode, "Network Settings", MessageBoxButtons.YesNo) == DialogResult.No)
+                // Switching to Manual asks for confirmation, but not while DisplayData shows loaded
+                // values. Answering No puts the combo back to Auto and leaves the field state
+                // unchanged.
+                if (!m_bReceieving && MessageBox.Show(Resources.ChangeIPMode, "Network Settings", MessageBoxButtons.YesNo) == DialogResult.No)
                 {
                     this.bEnterIPAddressModeSet = true;
                     m_IPSetup.Integer = IPSetup.eValue.Auto;

@@ -317,10 +317,10 @@ namespace Deimos
 
             public string ToFreqString(decimal dStep)
             {
-                // This is the inverse of SetFreq: 10 * 50 / 1000 + 87.5 = 88.00. A 10 kHz step is
+                // This is the inverse of SetFreq: 10 * 50 / 1000 + 87.5 = 88.00. A 100 kHz step is
                 // shown with one decimal and any other step with two.
                 double freq = ((double)nValue * (double)dStep / 1000) + 87.5;
-                if (dStep == 10M)
+                if (dStep == 100M)
                     return (freq).ToString("F1") + "MHz";
                 
                 return (freq).ToString("F2") + "MHz";
