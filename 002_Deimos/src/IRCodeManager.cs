@@ -455,9 +455,9 @@ public abstract class IRCodeManager
     /// </summary>
     public int GetPPCodeCount(int cat_id, int br_id, out int max_num)
     {
-        // Unlike GetPPCode, this has no null check and no try block, so an unused category throws
-        // NullReferenceException rather than returning NG.
-        if (cat_id >= (int)enum_cat_id.LM_CATE_ID_MAX || br_id >= m_CatList[cat_id].brand_list.Length)
+        // As in GetPPCode, a category with no brand list gives NG.
+        if (cat_id >= (int)enum_cat_id.LM_CATE_ID_MAX || m_CatList[cat_id].brand_list == null
+            || br_id >= m_CatList[cat_id].brand_list.Length)
         {
             max_num = 0;
             return NG;

@@ -37,11 +37,9 @@ public class OrgProcess
 					// 1|9 is still 9, the restore command, so minimised windows get restored.
 					nCmdShow |= SW_RESTORE;
 				}
-				// ShowWindow returns the previous visibility, so a window that was hidden returns
-				// 0 here and reports false.
-				if ( ShowWindow( myOldProcesses[i].MainWindowHandle, nCmdShow ) == 0 ){
-					return false;
-				}
+				// ShowWindow returns the previous visibility, not success, so its result is not
+				// checked.
+				ShowWindow( myOldProcesses[i].MainWindowHandle, nCmdShow );
 				if ( SetForegroundWindow( myOldProcesses[i].MainWindowHandle ) == 0 ){
 					return false;
 				}

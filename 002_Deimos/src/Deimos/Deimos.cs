@@ -172,6 +172,8 @@ namespace Deimos
 						}
 						catch
 						{
+							// no search runs, so Rescan is offered again
+							this.button_Rescan.Enabled = true;
 						}
 					}
 					// result is Cancel
@@ -470,6 +472,8 @@ namespace Deimos
 			}
 			catch
 			{
+				// no search runs, so Rescan is offered again
+				this.button_Rescan.Enabled = true;
 			}
 		}
 

@@ -151,7 +151,7 @@ namespace Deimos
             }
             /// <summary>
             /// Creates a new bitmap on every call, so each redraw starts blank and replaces the
-            /// previous image.
+            /// previous image, which is disposed.
             /// </summary>
             public void ReDrawEQLine()
             {
@@ -163,7 +163,10 @@ namespace Deimos
                 int i;
                 Point p3p0, p7p5;
 
+                Image oldImage = m_pictureBox.Image;
                 m_pictureBox.Image = new Bitmap(m_pictureBox.Width, m_pictureBox.Height);
+                if (oldImage != null)
+                    oldImage.Dispose();
 
 
                 y_pitch = (float)(m_pictureBox.Height / 2) / 20;

@@ -1411,10 +1411,12 @@ namespace Deimos
 			{
 				return;
 			}
-			// The loop finds the row index i of the clicked item by comparing the clicked subitem
-			// with each row's cells. Column 0, the row label, is never editable.
+			// The loop finds the row index i of the clicked item; only that row's cells are
+			// compared with the clicked subitem. Column 0, the row label, is never editable.
 			for(int i=0;i < m_listView.Items.Count;i ++)
 			{
+				if( !lvItem.Equals( m_listView.Items[i] ) )
+					continue;
 				// Any open editor is closed, committing its value, before a new one opens, because
 				// only one pull-down may exist at a time.
 				DestroyAllEditWindow(true);

@@ -1826,6 +1826,9 @@ namespace Deimos
 			// どこの項目か調べる
 			for ( int row = 0; row < m_lvSourceList.Items.Count; row++ )
 			{
+				// Only the clicked row is looked at.
+				if ( !itemData.Equals(m_lvSourceList.Items[row]) )
+					continue;
 				// Functionクリック
 				if ( subItemData.Equals(m_lvSourceList.Items[row].SubItems[0]) )
 				{
@@ -2791,9 +2794,9 @@ namespace Deimos
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
 						= m_ListTbl[iRow].AAssign.String;
 				}
-				// The greying is refreshed from the pull-down's current string even when the value
-				// was not saved.
-				if ( m_PullDownAudioAssign.GetString() == "Analog"
+				// The greying follows the stored assignment, so a value that was not saved does not
+				// change it.
+				if ( m_ListTbl[iRow].AAssign.String == "Analog"
 					 || m_lvSourceList.Items[m_TablePosition.Row].SubItems[(int)Param.DPriority].Text == "N/A" )
 				{
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[(int)Param.DPriority].ForeColor = SystemColors.ControlDark;

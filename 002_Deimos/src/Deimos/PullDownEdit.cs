@@ -95,7 +95,9 @@ namespace Deimos
 			{
 				// A focused box loses its focus while it is disposed; that is no end of an edit.
 				m_TextBoxEdit.LostFocus -= new EventHandler(m_TextBoxEdit_LostFocus);
+				Font font = m_TextBoxEdit.Font;	//コンストラクタで作ったフォント
 				m_TextBoxEdit.Dispose();
+				font.Dispose();
 				m_TextBoxEdit = null;
 			}
 		}
@@ -166,7 +168,7 @@ namespace Deimos
 				m_PullDownEdit.Size = itemSize;
 				
 				//出現ロケーション推測
-				if(m_LV.Right - 40  < m_PullDownEdit.Right){
+				if(m_LV.Width - 40  < m_PullDownEdit.Right){
 					
 					//ドロップダウンリストを左にもっていく
 					m_PullDownEdit.Location = itemBounds;
@@ -256,7 +258,9 @@ namespace Deimos
 			{
 				// A focused box loses its focus while it is disposed; that is no end of an edit.
 				m_PullDownEdit.LostFocus -= new EventHandler(m_PullDownEdit_LostFocus);
+				Font font = m_PullDownEdit.Font;	//コンストラクタで作ったフォント
 				m_PullDownEdit.Dispose();
+				font.Dispose();
 				m_PullDownEdit	= null;
 			}
 		}

@@ -107,7 +107,9 @@ namespace Deimos
 			{
 				// A focused box loses its focus while it is disposed; that is no end of an edit.
 				m_PullDownImgEdit.LostFocus -= new EventHandler(m_PullDownImgEdit_LostFocus);
+				Font font = m_PullDownImgEdit.Font;	// the font made in the constructor
 				m_PullDownImgEdit.Dispose();
+				font.Dispose();
 				m_PullDownImgEdit = null;
 			}
 		}

@@ -490,6 +490,7 @@ namespace Deimos
 			if(subitem == null)	return;	//マウス位置に列が存在しないので何もしない
 			for(int iRow=0; iRow<m_listView.Items.Count; iRow++)
 			{
+				if(!item.Equals(m_listView.Items[iRow]))	continue;	// only the clicked row is looked at
 				if(subitem.Equals(m_listView.Items[iRow].SubItems[0]))	//左端の列はno.なので編集対象にしないので何もしない
 				{
 					DestroyAllEditWindow(true);

@@ -529,9 +529,11 @@ namespace Deimos
 
             for (int i = 0; i < m_listViewTnr.Items.Count; i++)
             {
-                // A subitem object belongs to exactly one row, so the loop finds the row index i
-                // by identity. Clicking the Preset column only closes any open editor, because
+                // Only the clicked row is looked at, so the rows before it open nothing and mark
+                // nothing changed. Clicking the Preset column only closes any open editor, because
                 // preset numbers cannot be edited.
+                if (!LV.Equals(m_listViewTnr.Items[i]))
+                    continue;
                 if (SI.Equals(m_listViewTnr.Items[i].SubItems[(int)FMColumn.Preset]))
                 {
                     DestroyAllEditWindow(true);

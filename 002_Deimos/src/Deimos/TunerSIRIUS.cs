@@ -386,8 +386,10 @@ namespace Deimos
 			//選ばれた部分はPreset列？
 			for(int i=0; i < m_listViewTnrSIRIUS.Items.Count; i++)
 			{
-				// Only item i's subitems are compared, and each branch returns. In practice only
-				// row 0 is tested, which fixes the stored row at 0.
+				// Only the clicked row's subitems are compared, and each branch returns, so the rows
+				// before it open nothing and mark nothing changed.
+				if(!LVITM.Equals(m_listViewTnrSIRIUS.Items[i]))
+					continue;
 				if (LVSBITM.Equals(m_listViewTnrSIRIUS.Items[i].SubItems[(int)Columns.PRESET])){
 					//テーブル編集用エディットを破棄
 					DestroyAllEditWindow(true);

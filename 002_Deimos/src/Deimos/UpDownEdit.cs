@@ -59,7 +59,9 @@ namespace Deimos
 			{
 				// A focused box loses its focus while it is disposed; that is no end of an edit.
 				m_UpDownEdit.LostFocus -= new EventHandler(m_UpDownEdit_LostFocus);
+				Font font = m_UpDownEdit.Font;	// the font made in the constructor
 				m_UpDownEdit.Dispose();
+				font.Dispose();
 				m_UpDownEdit = null;
 			}
 		}
