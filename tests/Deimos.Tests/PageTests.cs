@@ -218,8 +218,7 @@ namespace Deimos.Tests
 			{
 				Type(mode, Edit<TextBox>(list, 0, 2), "Deck");
 				Pick(mode, Edit<ComboBox>(list, 0, 3), "Component2");
-				ComboBox audio = Edit<ComboBox>(list, 0, 4);
-				Pick(mode, audio, (string)audio.Items[(audio.SelectedIndex + 1) % audio.Items.Count]);
+				PickNext(mode, Edit<ComboBox>(list, 0, 4));
 			});
 		}
 
@@ -279,7 +278,8 @@ namespace Deimos.Tests
 				Assert.Equal("AM  1", am.Items[0].SubItems[1].Text);
 			});
 		}
-			/// <summary>Picks the entry after the shown one in a pull-down editor.</summary>
+
+		/// <summary>Picks the entry after the shown one in a pull-down editor.</summary>
 		static void PickNext(object mode, ComboBox pullDown)
 		{
 			Pick(mode, pullDown, (string)pullDown.Items[(pullDown.SelectedIndex + 1) % pullDown.Items.Count]);
