@@ -9,7 +9,7 @@ using Xunit;
 namespace Deimos.Tests
 {
 	/// <summary>
-	/// The settings pages J15–J30 as Form1 joins them: the main window is opened on the stand-in's
+	/// The settings pages as Form1 joins them: the main window is opened on the stand-in's
 	/// A56 receiver, a value is changed through the page's control, written and read back, and
 	/// saved to a CSV file and loaded into a fresh stand-in. As in Form1Tests, the window runs in a
 	/// domain whose entry assembly sits beside Deimos.exe so that Form1 finds SetMan.ini.
