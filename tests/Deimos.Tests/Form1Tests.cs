@@ -347,9 +347,9 @@ namespace Deimos.Tests
 			ChangeGain(form);
 			// The re-read after the write brings a channel number that the SIRIUS list cannot show.
 			SIRIUS_TUNER_PRESET_SETTINGS sr;
-			((IIPSTRSettings)DataIF(form)).GetSRTunerPresetSettings(out sr, 1);
+			DataIF(form).GetSRTunerPresetSettings(out sr, 1);
 			sr.m_SR[0].m_nCHNumber = 300;
-			((IIPSTRSettings)DataIF(form)).PutSRTunerPresetSettings(ref sr, 1);
+			DataIF(form).PutSRTunerPresetSettings(ref sr, 1);
 
 			string error = null;
 			var errorBox = Answer(f => !(f is Form1) && f.Text == Form1.REG_PRODUCTNAME, box => { error = Get<string>(box, "msgbox_text"); Click(box, "OK"); });
