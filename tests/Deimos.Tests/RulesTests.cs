@@ -20,7 +20,7 @@ namespace Deimos.Tests
 		[InlineData(enumModelCode.N21, enumModelDestination.EU, Always | ShowTabFlags.Tuner)]
 		public void PagesFollowModelAndDestination(enumModelCode code, enumModelDestination dest, ShowTabFlags expected)
 		{
-			ModelInfo.Init((int)code, 1, (int)dest);
+			ModelInfo.Init((int)code, (int)enumModelVersion.IPSTR1, (int)dest);
 			Assert.Equal(expected, ModelInfo.GetShowTabFlags());
 		}
 
@@ -32,7 +32,7 @@ namespace Deimos.Tests
 		[InlineData(enumModelCode.A56, enumModelDestination.UC, "/fw/X56U0102.bin", false, false)]
 		public void UpdateFileMustNameModelAndRegion(enumModelCode code, enumModelDestination dest, string path, bool available, bool valid)
 		{
-			ModelInfo.Init((int)code, 1, (int)dest);
+			ModelInfo.Init((int)code, (int)enumModelVersion.IPSTR1, (int)dest);
 			Assert.Equal(available, ModelInfo.SysSetting.IsUpdateFileAvailable(path));
 			Assert.Equal(valid, ModelInfo.SysSetting.IsUpdateFileNameValid(path));
 		}
@@ -44,7 +44,7 @@ namespace Deimos.Tests
 		[InlineData(enumModelDestination.JPN, 0, false, 0, 0)]
 		public void AMBandDependsOnDestinationAndStep(enumModelDestination dest, int step, bool supported, int min, int max)
 		{
-			ModelInfo.Init((int)enumModelCode.A56, 1, (int)dest);
+			ModelInfo.Init((int)enumModelCode.A56, (int)enumModelVersion.IPSTR1, (int)dest);
 			int nMin, nMax;
 			Assert.Equal(supported, ModelInfo.Tuner.GetAMStep(out nMin, out nMax, step));
 			Assert.Equal(new[] { min, max }, new[] { nMin, nMax });

@@ -25,7 +25,7 @@ namespace Deimos.Tests
 
 			public Page(IPSTRSettings dataIF, int nModelCode)
 			{
-				ModelInfo.Init(nModelCode, 2, 0);
+				ModelInfo.Init(nModelCode, (int)enumModelVersion.IPSTR2, (int)enumModelDestination.UC);
 				Form.ClientSize = new Size(640, 560);
 				Positions.SetBounds(0, 200, 600, 350);
 				for (int i = 1; i <= 3; i++)
