@@ -109,7 +109,7 @@ namespace Deimos.Tests
 			Assert.Equal(RECEIVERS, list.Items.Count);
 
 			for (int cookie = 100; cookie < 110; cookie++)
-				Call(picker, "IPSTRDiscovered", cookie, "R", "127.0.0.1", 3);
+				Call(picker, "IPSTRDiscovered", cookie, "R", "127.0.0.1", (int)enumModelCode.A56);
 			Assert.Equal(10, list.Items.Count);
 			picker.Close();
 		}
