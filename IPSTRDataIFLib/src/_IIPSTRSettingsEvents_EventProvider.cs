@@ -41,7 +41,7 @@ namespace IPSTRDataIFLib
             // advised.
             m_ConnectionPointContainer.FindConnectionPoint( ref connectionPointGuid,
                 out tempConnectionPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)tempConnectionPoint;
+            m_ConnectionPoint = tempConnectionPoint;
             // A fresh list is made on every Init. The list is discarded together with the
             // connection point.
             m_aEventSinkHelpers = new ArrayList();
