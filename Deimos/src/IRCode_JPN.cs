@@ -61,8 +61,8 @@ internal class IRCode_JPN : IRCodeManager
 		});
 		// The category slots are written by fixed index. m_CatList must already exist with at
 		// least 16 entries, or these assignments throw IndexOutOfRangeException.
-		this.m_CatList[0].category_name = "TV";
-		m_CatList[0].brand_list = Br_TV;
+		m_CatList[(int)Category.TV].category_name = "TV";
+		m_CatList[(int)Category.TV].brand_list = Br_TV;
 		BRAND_LIST[] Br_PJ = new BRAND_LIST[5];
 		Br_PJ[0].SetValue("SONY", new int[]
 		{
@@ -86,8 +86,8 @@ internal class IRCode_JPN : IRCodeManager
 		});
 		// Projector codes sit in the 85xx block, apart from the 82xx TV block. This keeps a code
 		// number unique across categories.
-		this.m_CatList[1].category_name = "PROJECTOR";
-		m_CatList[1].brand_list = Br_PJ;
+		m_CatList[(int)Category.PROJECTOR].category_name = "PROJECTOR";
+		m_CatList[(int)Category.PROJECTOR].brand_list = Br_PJ;
 		BRAND_LIST[] Br_VCR = new BRAND_LIST[16];
 		// VCR brands number 16. Code sets for each brand are consecutive in 10xx, except SHARP,
 		// whose 1053 falls outside its 1040 to 1042 run.
@@ -192,8 +192,8 @@ internal class IRCode_JPN : IRCodeManager
 			1016,
 			1017
 		});
-		this.m_CatList[2].category_name = "VCR";
-		m_CatList[2].brand_list = Br_VCR;
+		m_CatList[(int)Category.VCR].category_name = "VCR";
+		m_CatList[(int)Category.VCR].brand_list = Br_VCR;
 		BRAND_LIST[] Br_DVD = new BRAND_LIST[14];
 		// DVD code numbers are small integers, from 1 to 22 in this table. They do not follow the
 		// four-digit pattern of the other categories, so don't assume a fixed width when
@@ -264,8 +264,8 @@ internal class IRCode_JPN : IRCodeManager
 		{
 			5
 		});
-		this.m_CatList[3].category_name = "DVD";
-		m_CatList[3].brand_list = Br_DVD;
+		m_CatList[(int)Category.DVD].category_name = "DVD";
+		m_CatList[(int)Category.DVD].brand_list = Br_DVD;
 		BRAND_LIST[] Br_BD = new BRAND_LIST[5];
 		Br_BD[0].SetValue("SONY", new int[]
 		{
@@ -290,8 +290,8 @@ internal class IRCode_JPN : IRCodeManager
 		{
 			505
 		});
-		this.m_CatList[4].category_name = "BD";
-		m_CatList[4].brand_list = Br_BD;
+		m_CatList[(int)Category.BD].category_name = "BD";
+		m_CatList[(int)Category.BD].brand_list = Br_BD;
 		// This block is stored in slot 6, not slot 5. Slot position is what the category is looked
 		// up by, so keep the index when reordering blocks.
 		BRAND_LIST[] Br_CD = new BRAND_LIST[25];
@@ -431,8 +431,8 @@ internal class IRCode_JPN : IRCodeManager
 			5024,
 			5031
 		});
-		this.m_CatList[6].category_name = "CD";
-		m_CatList[6].brand_list = Br_CD;
+		m_CatList[(int)Category.CD].category_name = "CD";
+		m_CatList[(int)Category.CD].brand_list = Br_CD;
 		BRAND_LIST[] Br_MD = new BRAND_LIST[14];
 		Br_MD[0].SetValue("SONY", new int[]
 		{
@@ -496,8 +496,8 @@ internal class IRCode_JPN : IRCodeManager
 		{
 			7017
 		});
-		this.m_CatList[7].category_name = "MD";
-		m_CatList[7].brand_list = Br_MD;
+		m_CatList[(int)Category.MD].category_name = "MD";
+		m_CatList[(int)Category.MD].brand_list = Br_MD;
 		BRAND_LIST[] Br_CABLE = new BRAND_LIST[12];
 		// Cable codes use both the 32xx and 33xx ranges. PANASONIC's 3301 and 3302 are the only
 		// entries in 33xx.
@@ -555,8 +555,8 @@ internal class IRCode_JPN : IRCodeManager
 		{
 			3215
 		});
-		this.m_CatList[8].category_name = "CABLE";
-		m_CatList[8].brand_list = Br_CABLE;
+		m_CatList[(int)Category.CABLE].category_name = "CABLE";
+		m_CatList[(int)Category.CABLE].brand_list = Br_CABLE;
 		BRAND_LIST[] Br_SAT = new BRAND_LIST[13];
 		// Satellite codes span the 30xx and 31xx ranges. Several brands mix the two, for example
 		// SONY with 3001 and 3101.
@@ -629,8 +629,8 @@ internal class IRCode_JPN : IRCodeManager
 		{
 			3018
 		});
-		this.m_CatList[9].category_name = "SAT";
-		m_CatList[9].brand_list = Br_SAT;
+		m_CatList[(int)Category.SAT].category_name = "SAT";
+		m_CatList[(int)Category.SAT].brand_list = Br_SAT;
 		BRAND_LIST[] Br_LIGHT = new BRAND_LIST[10];
 		// The lighting list is the only one here without a SONY entry. Its names include a product
 		// line in parentheses, and each such name counts as a separate brand entry.
@@ -692,8 +692,8 @@ internal class IRCode_JPN : IRCodeManager
 		{
 			2005
 		});
-		this.m_CatList[10].category_name = "LIGHT";
-		m_CatList[10].brand_list = Br_LIGHT;
+		m_CatList[(int)Category.LIGHT].category_name = "LIGHT";
+		m_CatList[(int)Category.LIGHT].brand_list = Br_LIGHT;
 		// The tape table is the largest here, with 26 brands. Keep the array length in step if an
 		// entry is added or removed.
 		BRAND_LIST[] Br_TAPE = new BRAND_LIST[26];
@@ -822,8 +822,8 @@ internal class IRCode_JPN : IRCodeManager
 			6022,
 			6044
 		});
-		this.m_CatList[11].category_name = "TAPE";
-		m_CatList[11].brand_list = Br_TAPE;
+		m_CatList[(int)Category.TAPE].category_name = "TAPE";
+		m_CatList[(int)Category.TAPE].brand_list = Br_TAPE;
 		BRAND_LIST[] Br_DVDR = new BRAND_LIST[9];
 		// DVD-R codes are even numbers from 202 to 256. The gaps between them are not free codes,
 		// so don't fill them without checking.
@@ -885,8 +885,8 @@ internal class IRCode_JPN : IRCodeManager
 		});
 		// DVD-R goes to slot 14 and BD-R to slot 15, while TUNER is assigned last to slot 13.
 		// Assignment order does not matter, but the index each category lands on does.
-		this.m_CatList[14].category_name = "DVD-R";
-		m_CatList[14].brand_list = Br_DVDR;
+		m_CatList[(int)enum_cat_id.LM_CATE_ID_DVDR].category_name = "DVD-R";
+		m_CatList[(int)enum_cat_id.LM_CATE_ID_DVDR].brand_list = Br_DVDR;
 		BRAND_LIST[] Br_BDR = new BRAND_LIST[3];
 		Br_BDR[0].SetValue("SONY", new int[]
 		{
@@ -905,15 +905,15 @@ internal class IRCode_JPN : IRCodeManager
 			428,
 			429
 		});
-		this.m_CatList[15].category_name = "BD-R";
-		m_CatList[15].brand_list = Br_BDR;
+		m_CatList[(int)enum_cat_id.LM_CATE_ID_BDR].category_name = "BD-R";
+		m_CatList[(int)enum_cat_id.LM_CATE_ID_BDR].brand_list = Br_BDR;
 		// TUNER has a single brand with a single code. The array length is 1 to match.
 		BRAND_LIST[] Br_TUNER = new BRAND_LIST[1];
 		Br_TUNER[0].SetValue("SONY", new int[]
 		{
 			4001
 		});
-		this.m_CatList[13].category_name = "TUNER";
-		m_CatList[13].brand_list = Br_TUNER;
+		m_CatList[(int)enum_cat_id.LM_CATE_ID_TUNER].category_name = "TUNER";
+		m_CatList[(int)enum_cat_id.LM_CATE_ID_TUNER].brand_list = Br_TUNER;
 	}
 }
