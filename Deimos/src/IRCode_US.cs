@@ -150,8 +150,8 @@ class IRCode_US:IRCodeManager
 
         // TV goes in slot 0. Each slot index is fixed per category, so anything that reads
         // m_CatList by position depends on these numbers staying as they are.
-        m_CatList[0].category_name = "TV";        
-        m_CatList[0].brand_list = Br_TV;
+        m_CatList[(int)Category.TV].category_name = "TV";        
+        m_CatList[(int)Category.TV].brand_list = Br_TV;
 
         //Projector
         BRAND_LIST[] Br_PJ = new BRAND_LIST[7];
@@ -166,8 +166,8 @@ class IRCode_US:IRCodeManager
 
         // Slot 1 is the projector category. These are 85xx codes, which sit apart from the TV
         // 80xx–82xx range.
-        m_CatList[1].category_name = "PROJECTOR";
-        m_CatList[1].brand_list = Br_PJ;
+        m_CatList[(int)Category.PROJECTOR].category_name = "PROJECTOR";
+        m_CatList[(int)Category.PROJECTOR].brand_list = Br_PJ;
         //Projector
 
         //VCR
@@ -261,8 +261,8 @@ class IRCode_US:IRCodeManager
         Br_VCR[77].SetValue("ZENITH",new int[]{1034,1077});                      //78 ZENITH
 
 
-        m_CatList[2].category_name = "VCR";
-        m_CatList[2].brand_list = Br_VCR;
+        m_CatList[(int)Category.VCR].category_name = "VCR";
+        m_CatList[(int)Category.VCR].brand_list = Br_VCR;
         //VCR
 
         //BD Blue-ray Disk
@@ -276,8 +276,8 @@ class IRCode_US:IRCodeManager
 
         // Slot 4 is deliberately out of sequence here. Slot 3 is assigned further down, when the
         // DVD list is built.
-        m_CatList[4].category_name = "BD";
-        m_CatList[4].brand_list = Br_BD;
+        m_CatList[(int)Category.BD].category_name = "BD";
+        m_CatList[(int)Category.BD].brand_list = Br_BD;
 
         //DVD
         BRAND_LIST[] Br_DVD = new BRAND_LIST[52];
@@ -341,8 +341,8 @@ class IRCode_US:IRCodeManager
 
         // Slot 3 is filled here, after slot 4. Once the constructor finishes, slots 0–12 are all
         // assigned.
-        m_CatList[3].category_name = "DVD";
-        m_CatList[3].brand_list = Br_DVD;
+        m_CatList[(int)Category.DVD].category_name = "DVD";
+        m_CatList[(int)Category.DVD].brand_list = Br_DVD;
         //DVD
 
         //LD
@@ -358,8 +358,8 @@ class IRCode_US:IRCodeManager
         Br_LD[7].SetValue("SANYO",new int[]{112});                        //8  SANYO
         Br_LD[8].SetValue("SHARP",new int[]{111,116});                    //9  SHARP
 
-        m_CatList[5].category_name = "LD";
-        m_CatList[5].brand_list = Br_LD;
+        m_CatList[(int)Category.LD].category_name = "LD";
+        m_CatList[(int)Category.LD].brand_list = Br_LD;
         //LD
 
         //CD
@@ -409,8 +409,8 @@ class IRCode_US:IRCodeManager
         Br_CD[39].SetValue("TOSHIBA",new int[]{5096,5097});                            //40 TOSHIBA 
         Br_CD[40].SetValue("YAMAHA",new int[]{5013,5027,5036});                        //41 YAMAHA
 
-        m_CatList[6].category_name = "CD";
-        m_CatList[6].brand_list = Br_CD;
+        m_CatList[(int)Category.CD].category_name = "CD";
+        m_CatList[(int)Category.CD].brand_list = Br_CD;
         //CD
 
         //MD
@@ -431,8 +431,8 @@ class IRCode_US:IRCodeManager
         Br_MD[12].SetValue("TEAC",new int[]{7005});                  //13 TEAC
         Br_MD[13].SetValue("YAMAHA",new int[]{7017});                //14 YAMAHA
 
-        m_CatList[7].category_name = "MD";
-        m_CatList[7].brand_list = Br_MD;
+        m_CatList[(int)Category.MD].category_name = "MD";
+        m_CatList[(int)Category.MD].brand_list = Br_MD;
         //MD
 
         //Cable
@@ -485,8 +485,8 @@ class IRCode_US:IRCodeManager
         Br_CABLE[40].SetValue("WIDEOPENWEST",new int[]{3105,3107});//41 WIDEOPENWEST
         Br_CABLE[41].SetValue("ZENITH",new int[]{3105,3106,9012,9013});//42 ZENITH
 
-        m_CatList[8].category_name = "CABLE";
-        m_CatList[8].brand_list = Br_CABLE;
+        m_CatList[(int)Category.CABLE].category_name = "CABLE";
+        m_CatList[(int)Category.CABLE].brand_list = Br_CABLE;
         //Cable
 
         //SAT
@@ -517,8 +517,8 @@ class IRCode_US:IRCodeManager
         Br_SAT[22].SetValue("UNIDEN",new int[]{3015,3016});                //23 UNIDEN
         Br_SAT[23].SetValue("USDIGITAL",new int[]{3401});                  //24 USDIGITAL
 
-        m_CatList[9].category_name = "SAT";
-        m_CatList[9].brand_list = Br_SAT;
+        m_CatList[(int)Category.SAT].category_name = "SAT";
+        m_CatList[(int)Category.SAT].brand_list = Br_SAT;
         //SAT
 
         //LIGHT
@@ -534,8 +534,8 @@ class IRCode_US:IRCodeManager
         Br_LIGHT[5].SetValue("LUTRON(Spacer System)",new int[]{2003});
         Br_LIGHT[6].SetValue("X10",new int[]{2005});
 
-        m_CatList[10].category_name = "LIGHT";
-        m_CatList[10].brand_list = Br_LIGHT;
+        m_CatList[(int)Category.LIGHT].category_name = "LIGHT";
+        m_CatList[(int)Category.LIGHT].brand_list = Br_LIGHT;
         //LIGHT
 
         //TAPE
@@ -566,8 +566,8 @@ class IRCode_US:IRCodeManager
         Br_TAPE[21].SetValue("TECHNICS",new int[]{6007,6046});      //22 TECHNICS 
         Br_TAPE[22].SetValue("YAMAHA",new int[]{6014,6030});        //23 YAMAHA
 
-        m_CatList[11].category_name = "TAPE";
-        m_CatList[11].brand_list = Br_TAPE;
+        m_CatList[(int)Category.TAPE].category_name = "TAPE";
+        m_CatList[(int)Category.TAPE].brand_list = Br_TAPE;
         //TAPE
 
         //DVR
@@ -587,8 +587,8 @@ class IRCode_US:IRCodeManager
 
         // DVR goes in slot 12, the highest index written. m_CatList therefore needs at least 13
         // elements.
-        m_CatList[12].category_name = "DVR";
-        m_CatList[12].brand_list = Br_DVR;
+        m_CatList[(int)Category.DVR].category_name = "DVR";
+        m_CatList[(int)Category.DVR].brand_list = Br_DVR;
         //DVR
     }
 }
