@@ -93,11 +93,11 @@ namespace Deimos
 				return false;
 			}
 
-			n = (int)RegSoftware.GetValue("FirstlyDiscoveredOnly", (int)0);
+			n = (int)RegSoftware.GetValue("FirstlyDiscoveredOnly", 0);
 			this.m_bFirstlyDiscoveredOnly = (n == 0) ? false : true;
 			this.checkBox_FDO.Checked = this.m_bFirstlyDiscoveredOnly;
 
-			n = (int)RegSoftware.GetValue("ChangeAvReceiver", (int)0);
+			n = (int)RegSoftware.GetValue("ChangeAvReceiver", 0);
 			if (n != 0)
 			{
 				this.m_bChangeAvReceiver = true;
@@ -260,7 +260,7 @@ namespace Deimos
 			item.ImageIndex = GetModelImageIndex(nModelType);
 			item.Text = strModelName + "\n" + strIPAddr;
 			// cookie is low 16bit, model type is high 16 bit
-			item.Tag = (int)(nCookie + (nModelType << 16));
+			item.Tag = nCookie + (nModelType << 16);
 
 			this.listView_Model.Items.Add(item);
 		}
@@ -515,7 +515,7 @@ namespace Deimos
 
 		private void listView_Model_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			button_OK_Click(sender, (EventArgs)e);
+			button_OK_Click(sender, e);
 		}
 
 		private void SelectModel_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
