@@ -160,7 +160,7 @@ namespace Deimos
 					MBox.ShowDialog();
 
 					// result is OK
-					if (MBox.GetClickedResult() == 2)
+					if (MBox.GetClickedResult() == (int)CustomMessageBox.eClicked.Button2)
 					{
 						this.button_Rescan.Enabled = false;
 						this.button_OK.Enabled = false;
