@@ -193,7 +193,7 @@ namespace Deimos
 		private void IPSTRDiscovered(int nCookie, string strModelName, string strIPAddr, int nModelType)
 		{
 			// slave limit
-			if (listView_Model.Items.Count >= SPLASH_MSG_CLOSE)
+			if (listView_Model.Items.Count >= 10)
 			{
 				// At most 10 receivers are listed; later discoveries are dropped until a rescan
 				// clears the list.
