@@ -18,7 +18,7 @@ namespace Deimos
 
 			//TextBox With intial value
 			m_TextBoxEdit			= new TextBox();
-			m_TextBoxEdit.Font		= new Font("Arial", (float)9);	//フォント初期化
+			m_TextBoxEdit.Font		= new Font("Arial", 9F);	//フォント初期化
 			m_TextBoxEdit.Location	= LVSBITM.Bounds.Location;		//Editboxの表示場所
 			m_TextBoxEdit.Size		= LVSBITM.Bounds.Size;			//Editboxの大きさ
 			m_TextBoxEdit.Text		= strData;						//Editbox内の文字列設定
@@ -43,7 +43,7 @@ namespace Deimos
 			try{
 				// Throws when nothing is selected. The catch below then skips the redraw.
 				if(LV.SelectedItems[0] != null){
-					LV.Invalidate(LV.SelectedItems[0].SubItems[(int)0].Bounds);	//再描画
+					LV.Invalidate(LV.SelectedItems[0].SubItems[0].Bounds);	//再描画
 				}
 			}catch {
 				//ListViewが死んでいてRowの描画が出来ない．・・・
@@ -127,7 +127,7 @@ namespace Deimos
 
 			//PullDown
 			m_PullDownEdit = new ComboBox();
-			m_PullDownEdit.Font = new Font("Arial", (float)9);	//フォント初期化
+			m_PullDownEdit.Font = new Font("Arial", 9F);	//フォント初期化
 			
 			//ウィンドウの位置決めなど
 			ReLocatePullDownEditWindow(LVSBITM);
@@ -196,7 +196,7 @@ namespace Deimos
 			//ListView描き直し。
 			try{
 				if(LV.SelectedItems[0] != null){
-					LV.Invalidate(LV.SelectedItems[0].SubItems[(int) 0].Bounds);	//再描画
+					LV.Invalidate(LV.SelectedItems[0].SubItems[0].Bounds);	//再描画
 				}
 			}catch {
 				//ListViewが死んでいてRowの描画が出来ない．・・・

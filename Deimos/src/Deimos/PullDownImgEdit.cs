@@ -23,7 +23,7 @@ namespace Deimos
 			m_LV = LV;
 
 			m_PullDownImgEdit					= new ComboBox();
-			m_PullDownImgEdit.Font				= new Font("Arial", (float)9);
+			m_PullDownImgEdit.Font				= new Font("Arial", 9F);
 			m_PullDownImgEdit.DropDownStyle		= ComboBoxStyle.DropDownList;
 			m_PullDownImgEdit.DrawMode			= DrawMode.OwnerDrawFixed;
 			m_PullDownImgEdit.ItemHeight		= LVSBITM.Bounds.Height;

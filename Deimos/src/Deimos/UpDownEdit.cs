@@ -18,7 +18,7 @@ namespace Deimos
 		public UpDownEdit(ListView LV, ListViewItem.ListViewSubItem LVSBITM, decimal dData, int iDigit, decimal dStep, decimal dMin, decimal dMax, bool bFlag)
 		{
 			m_UpDownEdit				= new NumericUpDown();
-			m_UpDownEdit.Font			= new Font("Arial", (float)9);
+			m_UpDownEdit.Font			= new Font("Arial", 9F);
 			m_UpDownEdit.Location		= LVSBITM.Bounds.Location;
 			m_UpDownEdit.Size			= LVSBITM.Bounds.Size;
 			m_UpDownEdit.DecimalPlaces	= iDigit;
