@@ -133,9 +133,9 @@ namespace Deimos
 			ReLocatePullDownEditWindow(LVSBITM);
 
 			//文字列ならそのまま
-			int indexCounter = 0;	//加減追加した場合に対応
+			int iSelectedIndex = 0;	//加減追加した場合に対応
 			if(strPullDownString.Length==0){
-				indexCounter = 0;
+				iSelectedIndex = 0;
 				m_PullDownEdit.Items.Add("");
 			}
 			else
@@ -147,7 +147,7 @@ namespace Deimos
 				itemSize.Width  = m_LVSubItem.Bounds.Size.Width; //LV上の場所から
 				
 				//自分のLVサブアイテムの位置を取得しWin位置を合わせる
-				Point itemBounds = m_LVSubItem.Bounds.Location;
+				Point itemLocation = m_LVSubItem.Bounds.Location;
 
 				for(int i=0; i<strPullDownString.Length; i++)
 				{
@@ -156,11 +156,11 @@ namespace Deimos
 					//if item越えね。。。with x size
 					if(itemSize.Width < strPullDownString[i].Length * 8){ //ChCateidが大きいメニューで一杯になったとき
 						itemSize.Width = strPullDownString[i].Length * 10;
-						itemBounds.X=m_LVSubItem.Bounds.X - (itemSize.Width-m_LVSubItem.Bounds.Size.Width);
+						itemLocation.X=m_LVSubItem.Bounds.X - (itemSize.Width-m_LVSubItem.Bounds.Size.Width);
 					}
 
 					if(strPullDownString[i].Equals(LVSBITM.Text)){
-						indexCounter = i;
+						iSelectedIndex = i;
 					}
 				}//for
 				
@@ -171,11 +171,11 @@ namespace Deimos
 				if(m_LV.Width - 40  < m_PullDownEdit.Right){
 					
 					//ドロップダウンリストを左にもっていく
-					m_PullDownEdit.Location = itemBounds;
+					m_PullDownEdit.Location = itemLocation;
 				}
 			}
 			//値入力
-			m_PullDownEdit.SelectedIndex = indexCounter;
+			m_PullDownEdit.SelectedIndex = iSelectedIndex;
 			
 			//drop downにしたいときには「DropDown」をセットする
 			m_PullDownEdit.DropDownStyle = ComboBoxStyle.DropDownList;
