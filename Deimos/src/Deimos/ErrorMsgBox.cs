@@ -20,10 +20,10 @@ namespace Deimos
 		/// </summary>
 		public static void Show()
 		{
-			string str = null;
+			string strError = null;
 			if (m_iStrDataIF != null)
-				m_iStrDataIF.GetLastError(out str);
-			System.Windows.Forms.MessageBox.Show( str, "Error"  );
+				m_iStrDataIF.GetLastError(out strError);
+			System.Windows.Forms.MessageBox.Show( strError, "Error"  );
 		}
 	}
 }
