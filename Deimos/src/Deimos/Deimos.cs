@@ -93,11 +93,11 @@ namespace Deimos
 				return false;
 			}
 
-			n = (int)RegSoftware.GetValue("FirstlyDiscoveredOnly", (int)0);
+			n = (int)RegSoftware.GetValue("FirstlyDiscoveredOnly", 0);
 			this.m_bFirstlyDiscoveredOnly = (n == 0) ? false : true;
 			this.checkBox_FDO.Checked = this.m_bFirstlyDiscoveredOnly;
 
-			n = (int)RegSoftware.GetValue("ChangeAvReceiver", (int)0);
+			n = (int)RegSoftware.GetValue("ChangeAvReceiver", 0);
 			if (n != 0)
 			{
 				this.m_bChangeAvReceiver = true;
@@ -160,7 +160,7 @@ namespace Deimos
 					MBox.ShowDialog();
 
 					// result is OK
-					if (MBox.GetClickedResult() == 2)
+					if (MBox.GetClickedResult() == (int)CustomMessageBox.eClicked.Button2)
 					{
 						this.button_Rescan.Enabled = false;
 						this.button_OK.Enabled = false;
@@ -193,7 +193,7 @@ namespace Deimos
 		private void IPSTRDiscovered(int nCookie, string strModelName, string strIPAddr, int nModelType)
 		{
 			// slave limit
-			if (listView_Model.Items.Count >= SPLASH_MSG_CLOSE)
+			if (listView_Model.Items.Count >= 10)
 			{
 				// At most 10 receivers are listed; later discoveries are dropped until a rescan
 				// clears the list.
@@ -260,7 +260,7 @@ namespace Deimos
 			item.ImageIndex = GetModelImageIndex(nModelType);
 			item.Text = strModelName + "\n" + strIPAddr;
 			// cookie is low 16bit, model type is high 16 bit
-			item.Tag = (int)(nCookie + (nModelType << 16));
+			item.Tag = nCookie + (nModelType << 16);
 
 			this.listView_Model.Items.Add(item);
 		}
@@ -515,7 +515,7 @@ namespace Deimos
 
 		private void listView_Model_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			button_OK_Click(sender, (EventArgs)e);
+			button_OK_Click(sender, e);
 		}
 
 		private void SelectModel_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -18,7 +18,7 @@ namespace Deimos
 
 			//TextBox With intial value
 			m_TextBoxEdit			= new TextBox();
-			m_TextBoxEdit.Font		= new Font("Arial", (float)9);	//フォント初期化
+			m_TextBoxEdit.Font		= new Font("Arial", 9F);	//フォント初期化
 			m_TextBoxEdit.Location	= LVSBITM.Bounds.Location;		//Editboxの表示場所
 			m_TextBoxEdit.Size		= LVSBITM.Bounds.Size;			//Editboxの大きさ
 			m_TextBoxEdit.Text		= strData;						//Editbox内の文字列設定
@@ -43,7 +43,7 @@ namespace Deimos
 			try{
 				// Throws when nothing is selected. The catch below then skips the redraw.
 				if(LV.SelectedItems[0] != null){
-					LV.Invalidate(LV.SelectedItems[0].SubItems[(int)0].Bounds);	//再描画
+					LV.Invalidate(LV.SelectedItems[0].SubItems[0].Bounds);	//再描画
 				}
 			}catch {
 				//ListViewが死んでいてRowの描画が出来ない．・・・
@@ -127,15 +127,15 @@ namespace Deimos
 
 			//PullDown
 			m_PullDownEdit = new ComboBox();
-			m_PullDownEdit.Font = new Font("Arial", (float)9);	//フォント初期化
+			m_PullDownEdit.Font = new Font("Arial", 9F);	//フォント初期化
 			
 			//ウィンドウの位置決めなど
 			ReLocatePullDownEditWindow(LVSBITM);
 
 			//文字列ならそのまま
-			int indexCounter = 0;	//加減追加した場合に対応
+			int iSelectedIndex = 0;	//加減追加した場合に対応
 			if(strPullDownString.Length==0){
-				indexCounter = 0;
+				iSelectedIndex = 0;
 				m_PullDownEdit.Items.Add("");
 			}
 			else
@@ -147,7 +147,7 @@ namespace Deimos
 				itemSize.Width  = m_LVSubItem.Bounds.Size.Width; //LV上の場所から
 				
 				//自分のLVサブアイテムの位置を取得しWin位置を合わせる
-				Point itemBounds = m_LVSubItem.Bounds.Location;
+				Point itemLocation = m_LVSubItem.Bounds.Location;
 
 				for(int i=0; i<strPullDownString.Length; i++)
 				{
@@ -156,11 +156,11 @@ namespace Deimos
 					//if item越えね。。。with x size
 					if(itemSize.Width < strPullDownString[i].Length * 8){ //ChCateidが大きいメニューで一杯になったとき
 						itemSize.Width = strPullDownString[i].Length * 10;
-						itemBounds.X=m_LVSubItem.Bounds.X - (itemSize.Width-m_LVSubItem.Bounds.Size.Width);
+						itemLocation.X=m_LVSubItem.Bounds.X - (itemSize.Width-m_LVSubItem.Bounds.Size.Width);
 					}
 
 					if(strPullDownString[i].Equals(LVSBITM.Text)){
-						indexCounter = i;
+						iSelectedIndex = i;
 					}
 				}//for
 				
@@ -171,11 +171,11 @@ namespace Deimos
 				if(m_LV.Width - 40  < m_PullDownEdit.Right){
 					
 					//ドロップダウンリストを左にもっていく
-					m_PullDownEdit.Location = itemBounds;
+					m_PullDownEdit.Location = itemLocation;
 				}
 			}
 			//値入力
-			m_PullDownEdit.SelectedIndex = indexCounter;
+			m_PullDownEdit.SelectedIndex = iSelectedIndex;
 			
 			//drop downにしたいときには「DropDown」をセットする
 			m_PullDownEdit.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -196,7 +196,7 @@ namespace Deimos
 			//ListView描き直し。
 			try{
 				if(LV.SelectedItems[0] != null){
-					LV.Invalidate(LV.SelectedItems[0].SubItems[(int) 0].Bounds);	//再描画
+					LV.Invalidate(LV.SelectedItems[0].SubItems[0].Bounds);	//再描画
 				}
 			}catch {
 				//ListViewが死んでいてRowの描画が出来ない．・・・
