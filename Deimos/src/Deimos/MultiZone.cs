@@ -565,11 +565,11 @@ namespace Deimos
 			{
 				// Each half is cast to ushort first so a negative int from the interface cannot
 				// sign-extend into the other 16 bits.
-				ushort upperTb = (ushort)m_pTrigger.m_nInputTrigger1;
-				ushort lowerTb = (ushort)m_pTrigger.m_nInputTrigger2;
+				ushort lowHalf = (ushort)m_pTrigger.m_nInputTrigger1;
+				ushort highHalf = (ushort)m_pTrigger.m_nInputTrigger2;
 				// Trigger1 holds the low 16 flag bits and Trigger2 the high ones. HDMI1 (0x20000),
 				// for example, arrives as Trigger1 = 0 and Trigger2 = 2.
-				m_InputTrigger.Integer	=(InputTrigger.eFlag)(upperTb + (lowerTb << 16));
+				m_InputTrigger.Integer	=(InputTrigger.eFlag)(lowHalf + (highHalf << 16));
 			}
 			m_PVMain.Integer		=m_pTrigger.m_nMainZone_PresetVolume;
 			m_PVZone2.Integer		=m_pTrigger.m_nZone2_PresetVolume;
