@@ -213,8 +213,7 @@ namespace Deimos
 			m_numericUpDownPVZone2.Value=Gain;
 			// This drops the ".0" so whole values read shorter in the box: "-12.0dB" shows as
 			// "-12dB", while "-12.5dB" is left as it is.
-			string strText=m_PVZone2.String.Replace(".0", "");
-			m_textBoxPVZone2.Text = strText;
+			m_textBoxPVZone2.Text = m_PVZone2.String.Replace(".0", "");
 		}
 
 
