@@ -37,7 +37,7 @@ namespace Deimos.Tests
 			m_Ctrl.comboBoxNetStandby = AddCombo();
 			m_Ctrl.labelSysRS232C = Add(new Label());
 			m_Ctrl.labelSysLanguage = Add(new Label());
-			m_Ctrl.textBoxSysVersion = Add(new Label());
+			m_Ctrl.labelSysVersion = Add(new Label());
 			m_Ctrl.textBoxSysLocation = Add(new TextBox());
 			m_Ctrl.buttonSysLocation = Add(new Button());
 		}
@@ -162,7 +162,7 @@ namespace Deimos.Tests
 		{
 			return new string[] { m_Ctrl.comboBoxAutoStandby.Text, m_Ctrl.comboBoxSys232C.Text,
 				m_Ctrl.comboBoxSysLanguage.Text, m_Ctrl.comboBoxNetServer.Text,
-				m_Ctrl.comboBoxNetExternalCtrl.Text, m_Ctrl.comboBoxNetStandby.Text, m_Ctrl.textBoxSysVersion.Text };
+				m_Ctrl.comboBoxNetExternalCtrl.Text, m_Ctrl.comboBoxNetStandby.Text, m_Ctrl.labelSysVersion.Text };
 		}
 
 		[Fact]

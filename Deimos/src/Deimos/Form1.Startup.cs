@@ -684,7 +684,7 @@ namespace Deimos
             ssCtrl.comboBoxAutoStandby = comboBoxAutoStandby;
             ssCtrl.comboBoxSys232C = comboBoxSys232C;
             ssCtrl.comboBoxSysLanguage = comboBoxSysLanguage;
-            ssCtrl.textBoxSysVersion = labelIPSTRFWVersion;
+            ssCtrl.labelSysVersion = labelIPSTRFWVersion;
             ssCtrl.textBoxSysLocation = textBoxFWLocation;
             ssCtrl.comboBoxNetServer = comboBoxNetServer;
             ssCtrl.comboBoxNetExternalCtrl = comboBoxNetExternalCtrl;

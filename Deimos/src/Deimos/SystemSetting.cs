@@ -85,7 +85,7 @@ namespace Deimos
 			m_comboBoxAutoStandby = ssCtrl.comboBoxAutoStandby;
 			m_comboBoxSys232C = ssCtrl.comboBoxSys232C;
 			m_comboBoxSysLanguage = ssCtrl.comboBoxSysLanguage;
-			m_labelSysVersion = ssCtrl.textBoxSysVersion;
+			m_labelSysVersion = ssCtrl.labelSysVersion;
 			m_textBoxSysLocation = ssCtrl.textBoxSysLocation;
 			m_comboBoxNetServer = ssCtrl.comboBoxNetServer;
 			m_comboBoxNetExternalCtrl = ssCtrl.comboBoxNetExternalCtrl;

@@ -14,7 +14,7 @@ namespace Deimos
 		/// <summary>
 		/// Declared as a Label, so the version is display only.
 		/// </summary>
-		public Label		textBoxSysVersion;
+		public Label		labelSysVersion;
 		public TextBox		textBoxSysLocation;
 		public Label			labelSysLanguage;
 		public Label			labelSysRS232C;
