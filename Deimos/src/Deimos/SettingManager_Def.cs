@@ -601,11 +601,11 @@ namespace Deimos
 			{
 				if(bUpdateValue)
 				{
-					string strcharacter	= m_PullDownSoundField.GetString();
+					string strSoundField	= m_PullDownSoundField.GetString();
 					// A null choice leaves the stored sound field and the cell text unchanged.
-					if(strcharacter != null)
+					if(strSoundField != null)
 					{
-						m_SHOUTcastData[m_TablePosition.Row].SoundField.String	= strcharacter;
+						m_SHOUTcastData[m_TablePosition.Row].SoundField.String	= strSoundField;
 						m_listView.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum+1].Text	= m_SHOUTcastData[m_TablePosition.Row].SoundField.String;
 					}
 				}
