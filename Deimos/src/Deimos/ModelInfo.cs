@@ -315,39 +315,39 @@ namespace Deimos
                     filename = filename.Substring(0, 4);
                     filename = filename.ToUpper();
 
-                    string str;
+                    string strExpected;
                     if (m_Code == enumModelCode.A56)
                     {
-                        str = "A56";
+                        strExpected = "A56";
                     }
                     else if (m_Code == enumModelCode.A46)
                     {
-                        str = "A46";
+                        strExpected = "A46";
                     }
                     else if (m_Code == enumModelCode.A36)
                     {
-                        str = "A36";
+                        strExpected = "A36";
                     }
                     else
                     {
                         // Every code other than A56, A46 or A36 falls back to N21.
-                        str = "N21"; //A21
+                        strExpected = "N21"; //A21
                     }
 
                     if (m_Destination == enumModelDestination.UC)
                     {
-                        str = str + "U";
+                        strExpected = strExpected + "U";
                     }
                     else if (m_Destination == enumModelDestination.EU)
                     {
-                        str = str + "E";
+                        strExpected = strExpected + "E";
                     }
                     else
                     {
-                        str = str + "J";
+                        strExpected = strExpected + "J";
                     }
 
-                    if (str == filename)
+                    if (strExpected == filename)
                     {
                         return true;
                     }
