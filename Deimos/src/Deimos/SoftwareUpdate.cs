@@ -338,7 +338,7 @@ namespace Deimos
                 long elapse = nTimeNow - m_timeStart.Ticks;
                 // Progress is kept in tenths of a percent. For example, with a 20 minute required
                 // time and 10 minutes elapsed, this gives 500, shown as "50 %".
-                double bar = ((double)elapse / (double)span) * 1000;
+                double bar = ((double)elapse / span) * 1000;
                 nPersent = (int)(bar);
                 // The bar is held at 99% until the device comes back in normal mode. Only
                 // Wait_for_Update_Completed sets it to 1000.
