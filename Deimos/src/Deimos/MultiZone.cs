@@ -688,7 +688,7 @@ namespace Deimos
 					else
 					{
 						decimal	fValue;
-						fValue	=(decimal)nValue/2.0m;
+						fValue	=nValue/2.0m;
 						if(fValue>0)
 						{
 							// Positive values get an explicit plus sign: 7 shows as "+3.5dB". Zero
