@@ -43,7 +43,7 @@ namespace Deimos
 					// Gains are held in half-dB steps, so nValue 3 shows "+1.5dB", -3 shows
 					// "-1.5dB" and 0 shows "0.0dB"; only positive values get an explicit plus
 					// sign.
-					decimal valueDb = (decimal)nValue / 2.0m;
+					decimal valueDb = nValue / 2.0m;
 					if(valueDb > 0)
 						return valueDb.ToString("+#,#0.0")+"dB";
 					else
