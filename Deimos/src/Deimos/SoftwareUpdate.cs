@@ -329,7 +329,7 @@ namespace Deimos
                 {
                     timeEstimate = m_timeStart.AddMinutes(m_UpdateRequiredTime);
                     // One tick is 100 ns, so there are 10,000,000 ticks per second.
-                    int nSecond = (int)((timeEstimate.Ticks - nTimeNow) / 10000000);
+                    int nSecond = (int)((timeEstimate.Ticks - nTimeNow) / TimeSpan.TicksPerSecond);
                     // Anything under a minute, including a negative value once the estimate has
                     // passed, is shown as 1 minute. For example, 150 seconds left shows 2.
                     nRemaining = (nSecond < 60) ? 1 : (nSecond / 60);
