@@ -213,8 +213,7 @@ namespace Deimos
 			m_numericUpDownPVZone2.Value=Gain;
 			// This drops the ".0" so whole values read shorter in the box: "-12.0dB" shows as
 			// "-12dB", while "-12.5dB" is left as it is.
-			string strText=m_PVZone2.String.Replace(".0", "");
-			m_textBoxPVZone2.Text = strText;
+			m_textBoxPVZone2.Text = m_PVZone2.String.Replace(".0", "");
 		}
 
 
@@ -565,11 +564,11 @@ namespace Deimos
 			{
 				// Each half is cast to ushort first so a negative int from the interface cannot
 				// sign-extend into the other 16 bits.
-				ushort upperTb = (ushort)m_pTrigger.m_nInputTrigger1;
-				ushort lowerTb = (ushort)m_pTrigger.m_nInputTrigger2;
+				ushort lowHalf = (ushort)m_pTrigger.m_nInputTrigger1;
+				ushort highHalf = (ushort)m_pTrigger.m_nInputTrigger2;
 				// Trigger1 holds the low 16 flag bits and Trigger2 the high ones. HDMI1 (0x20000),
 				// for example, arrives as Trigger1 = 0 and Trigger2 = 2.
-				m_InputTrigger.Integer	=(InputTrigger.eFlag)(upperTb + (lowerTb << 16));
+				m_InputTrigger.Integer	=(InputTrigger.eFlag)(lowHalf + (highHalf << 16));
 			}
 			m_PVMain.Integer		=m_pTrigger.m_nMainZone_PresetVolume;
 			m_PVZone2.Integer		=m_pTrigger.m_nZone2_PresetVolume;
@@ -689,7 +688,7 @@ namespace Deimos
 					else
 					{
 						decimal	fValue;
-						fValue	=(decimal)nValue/2.0m;
+						fValue	=nValue/2.0m;
 						if(fValue>0)
 						{
 							// Positive values get an explicit plus sign: 7 shows as "+3.5dB". Zero

@@ -43,7 +43,7 @@ namespace Deimos
 					// Gains are held in half-dB steps, so nValue 3 shows "+1.5dB", -3 shows
 					// "-1.5dB" and 0 shows "0.0dB"; only positive values get an explicit plus
 					// sign.
-					decimal valueDb = (decimal)nValue / 2.0m;
+					decimal valueDb = nValue / 2.0m;
 					if(valueDb > 0)
 						return valueDb.ToString("+#,#0.0")+"dB";
 					else
@@ -601,11 +601,11 @@ namespace Deimos
 			{
 				if(bUpdateValue)
 				{
-					string strcharacter	= m_PullDownSoundField.GetString();
+					string strSoundField	= m_PullDownSoundField.GetString();
 					// A null choice leaves the stored sound field and the cell text unchanged.
-					if(strcharacter != null)
+					if(strSoundField != null)
 					{
-						m_SHOUTcastData[m_TablePosition.Row].SoundField.String	= strcharacter;
+						m_SHOUTcastData[m_TablePosition.Row].SoundField.String	= strSoundField;
 						m_listView.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum+1].Text	= m_SHOUTcastData[m_TablePosition.Row].SoundField.String;
 					}
 				}

@@ -329,7 +329,7 @@ namespace Deimos
                 {
                     timeEstimate = m_timeStart.AddMinutes(m_UpdateRequiredTime);
                     // One tick is 100 ns, so there are 10,000,000 ticks per second.
-                    int nSecond = (int)((timeEstimate.Ticks - nTimeNow) / 10000000);
+                    int nSecond = (int)((timeEstimate.Ticks - nTimeNow) / TimeSpan.TicksPerSecond);
                     // Anything under a minute, including a negative value once the estimate has
                     // passed, is shown as 1 minute. For example, 150 seconds left shows 2.
                     nRemaining = (nSecond < 60) ? 1 : (nSecond / 60);
@@ -338,7 +338,7 @@ namespace Deimos
                 long elapse = nTimeNow - m_timeStart.Ticks;
                 // Progress is kept in tenths of a percent. For example, with a 20 minute required
                 // time and 10 minutes elapsed, this gives 500, shown as "50 %".
-                double bar = ((double)elapse / (double)span) * 1000;
+                double bar = ((double)elapse / span) * 1000;
                 nPersent = (int)(bar);
                 // The bar is held at 99% until the device comes back in normal mode. Only
                 // Wait_for_Update_Completed sets it to 1000.
