@@ -18,11 +18,6 @@ namespace Deimos
             Surround,
             EQ,
             MultiZone,
-            /// <summary>
-            /// Numbering follows declaration order (HDDCS is 16, NeoX is 25), as the String switch
-            /// comments show. Inserting a member shifts every later value, so add new modes only at
-            /// the end.
-            /// </summary>
             Input,
             Tuner,
             SHOUTcast,
@@ -584,6 +579,11 @@ namespace Deimos
 	}
 
 	public class SoundField {
+		/// <summary>
+		/// Numbering follows declaration order (HDDCS is 16, NeoX is 25), as the String switch
+		/// comments show. Inserting a member shifts every later value, so add new modes only at
+		/// the end.
+		/// </summary>
 		public enum eValue {
 			Stereo2ch,			//2ch Stereo
 			AnalogDirect2ch,	//2ch Analog Direct
