@@ -472,7 +472,7 @@ namespace Deimos
 		private void Form1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			// Window position is saved before the device handler is released.
-			SaveWindowPosFromReg();
+			SaveWindowPosToReg();
 			releaseDeviceHandler();
 		}
 

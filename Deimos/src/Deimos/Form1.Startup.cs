@@ -134,7 +134,7 @@ namespace Deimos
             regKey.Close();
         }
 
-        private void SaveWindowPosFromReg()
+        private void SaveWindowPosToReg()
         {
             RegistryKey regKey = Registry.CurrentUser.CreateSubKey("Software\\Sony Corporation\\Setup Manager");
 
