@@ -248,13 +248,13 @@ namespace Deimos
             int code = 0;
             int dest = 0;
             int ver = 1;
-            string test = null;
+            string text = null;
 
             try
             {
                 // If either query throws, only the destination is reset to 0; code and version
                 // keep whatever was set before the throw, starting from 0 and 1.
-                m_iStrDataIF.GetIPSTRSpec(out code, out ver, out test);
+                m_iStrDataIF.GetIPSTRSpec(out code, out ver, out text);
                 m_iStrDataIF.GetIPSTRDestination(out dest);
             }
             catch
