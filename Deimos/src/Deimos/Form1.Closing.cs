@@ -467,7 +467,7 @@ namespace Deimos
 			OK,LOWER,UPPER,FATAL
 		}
 
-		private delegate void CheckWriteDelegate();
+		private delegate void ShowSelectedModeDelegate();
 		
 		private void Form1_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{

@@ -965,14 +965,14 @@ namespace Deimos
 
         void worker()
         {
-            this.Invoke(new CheckWriteDelegate(this.CheckWriteDialog));
+            this.Invoke(new ShowSelectedModeDelegate(this.ShowSelectedMode));
         }
 
 
         /// <summary>
         /// 選択されたモードのタブに切り換え、リストの画像とタイトルを更新する
         /// </summary>
-        void CheckWriteDialog()
+        void ShowSelectedMode()
         {
             // The index is recorded first so that the same selection is ignored next time.
             m_iOldSelectedIndex = m_iSettingIndex;

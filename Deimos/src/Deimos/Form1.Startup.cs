@@ -649,7 +649,7 @@ namespace Deimos
             IRCodeMode.Init(irCtrl);
 
             // setup control settings
-            CheckWriteDialog();
+            ShowSelectedMode();
 
             // The window position is restored last, after all controls are set up.
             LoadWindowPosFromReg();
