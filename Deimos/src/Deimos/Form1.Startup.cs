@@ -780,7 +780,7 @@ namespace Deimos
             // check menu created already or not
             if (bCustomMenuCreated)
             {
-                DeleteMenu(hSys, ID_MENU_ABOUT, 0);
+                DeleteMenu(hSys, ID_MENU_ABOUT, MF_BYCOMMAND);
             }
             else
             {
@@ -793,7 +793,7 @@ namespace Deimos
             String str = Deimos.Properties.Resources.AboutMenuString;
 
             // insert to about & position minus 2 (for separator & close)
-            InsertMenu(hSys, n - 2, 1024u, ID_MENU_ABOUT, str);
+            InsertMenu(hSys, n - 2, MF_BYPOSITION, ID_MENU_ABOUT, str);
         }
 
         private bool IsLock()
@@ -816,7 +816,7 @@ namespace Deimos
             if (m.Msg == WM_SYSCOMMAND)
             {
                 // The low 16 bits of wParam carry the command identifier.
-                if ((m.WParam.ToInt32() & 0xffff) == 10000)
+                if ((m.WParam.ToInt32() & 0xffff) == ID_MENU_ABOUT)
                 {
                     About aboutForm = new About();
                     aboutForm.Text = Deimos.Properties.Resources.AboutMenuTitle;
@@ -845,7 +845,7 @@ namespace Deimos
                     return;
                 }
             }
-            else if (m.Msg == 1025 && bCloseRequestPosted)
+            else if (m.Msg == WM_USER_CLOSE && bCloseRequestPosted)
             {
                 // Under Mono 1025 is also the mouse-entered message, so only the close request
                 // posted above closes the window.
