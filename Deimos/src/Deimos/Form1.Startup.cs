@@ -790,10 +790,8 @@ namespace Deimos
             // getting menu number
             uint n = GetMenuItemCount(hSys);
 
-            String str = Deimos.Properties.Resources.AboutMenuString;
-
             // insert to about & position minus 2 (for separator & close)
-            InsertMenu(hSys, n - 2, MF_BYPOSITION, ID_MENU_ABOUT, str);
+            InsertMenu(hSys, n - 2, MF_BYPOSITION, ID_MENU_ABOUT, Deimos.Properties.Resources.AboutMenuString);
         }
 
         private bool IsLock()
