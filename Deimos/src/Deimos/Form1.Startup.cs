@@ -853,7 +853,7 @@ namespace Deimos
             else if (m.Msg == WM_INITMENUPOPUP)
             {
                 // The item is added only when the high word of lParam is not zero.
-                if ((((IntPtr)m.LParam).ToInt32() & 0xFFFF0000) != 0)
+                if ((m.LParam.ToInt32() & 0xFFFF0000) != 0)
                 {
                     SetCustomMenu();
                 }
