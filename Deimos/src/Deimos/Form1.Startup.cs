@@ -240,7 +240,7 @@ namespace Deimos
             KeyPreview = !KeyPreview;
 
             // The splash window is told that loading has started before the model picker opens.
-            PostMessage((IntPtr)m_hWndSplash, WM_USER_SPLASH, (IntPtr)1, (IntPtr)0);
+            PostMessage((IntPtr)m_hWndSplash, WM_USER_SPLASH, (IntPtr)SPLASH_MSG_CONNECT, (IntPtr)0);
 
             SelectModel smDlg = new SelectModel((IntPtr)m_hWndSplash, m_iStrDataIF);
             smDlg.ShowDialog();
