@@ -311,7 +311,7 @@ namespace Deimos
                     MsgBox.TopMost = true;
                     MsgBox.ShowInTaskbar = true;
                     MsgBox.ShowDialog();
-                    if (MsgBox.GetClickedResult() == 2)
+                    if (MsgBox.GetClickedResult() == (int)CustomMessageBox.eClicked.Button2)
                     {
                         ShowSupportURLSite();
                     }
@@ -332,7 +332,7 @@ namespace Deimos
 
                     // Button 2 switches to maintenance mode and keeps the form open; any other
                     // choice closes it.
-                    if (MsgBox.GetClickedResult() == 2)
+                    if (MsgBox.GetClickedResult() == (int)CustomMessageBox.eClicked.Button2)
                     {
                         ChangeMaintenanceMode();
                         return;
