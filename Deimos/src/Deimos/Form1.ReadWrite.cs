@@ -79,7 +79,7 @@ namespace Deimos
             int iTabIndex = 0;
 
             // 可視できるタブ分のデータ作成
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < (int)eTab.MAX_COUNT; i++)
             {
                 if ((iShow & 0x0001) != 0)	// 表示フラグある場合
                 {
