@@ -79,7 +79,7 @@ namespace Deimos
             int iTabIndex = 0;
 
             // 可視できるタブ分のデータ作成
-            for (int i = 0; i < 11; i++)
+            for (int i = 0; i < (int)eTab.MAX_COUNT; i++)
             {
                 if ((iShow & 0x0001) != 0)	// 表示フラグある場合
                 {
@@ -965,14 +965,14 @@ namespace Deimos
 
         void worker()
         {
-            this.Invoke(new CheckWriteDelegate(this.CheckWriteDialog));
+            this.Invoke(new ShowSelectedModeDelegate(this.ShowSelectedMode));
         }
 
 
         /// <summary>
         /// 選択されたモードのタブに切り換え、リストの画像とタイトルを更新する
         /// </summary>
-        void CheckWriteDialog()
+        void ShowSelectedMode()
         {
             // The index is recorded first so that the same selection is ignored next time.
             m_iOldSelectedIndex = m_iSettingIndex;

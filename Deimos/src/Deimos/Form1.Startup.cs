@@ -134,7 +134,7 @@ namespace Deimos
             regKey.Close();
         }
 
-        private void SaveWindowPosFromReg()
+        private void SaveWindowPosToReg()
         {
             RegistryKey regKey = Registry.CurrentUser.CreateSubKey("Software\\Sony Corporation\\Setup Manager");
 
@@ -240,7 +240,7 @@ namespace Deimos
             KeyPreview = !KeyPreview;
 
             // The splash window is told that loading has started before the model picker opens.
-            PostMessage((IntPtr)m_hWndSplash, WM_USER_SPLASH, (IntPtr)1, (IntPtr)0);
+            PostMessage((IntPtr)m_hWndSplash, WM_USER_SPLASH, (IntPtr)SPLASH_MSG_CONNECT, (IntPtr)0);
 
             SelectModel smDlg = new SelectModel((IntPtr)m_hWndSplash, m_iStrDataIF);
             smDlg.ShowDialog();
@@ -248,13 +248,13 @@ namespace Deimos
             int code = 0;
             int dest = 0;
             int ver = 1;
-            string test = null;
+            string text = null;
 
             try
             {
                 // If either query throws, only the destination is reset to 0; code and version
                 // keep whatever was set before the throw, starting from 0 and 1.
-                m_iStrDataIF.GetIPSTRSpec(out code, out ver, out test);
+                m_iStrDataIF.GetIPSTRSpec(out code, out ver, out text);
                 m_iStrDataIF.GetIPSTRDestination(out dest);
             }
             catch
@@ -311,7 +311,7 @@ namespace Deimos
                     MsgBox.TopMost = true;
                     MsgBox.ShowInTaskbar = true;
                     MsgBox.ShowDialog();
-                    if (MsgBox.GetClickedResult() == 2)
+                    if (MsgBox.GetClickedResult() == (int)CustomMessageBox.eClicked.Button2)
                     {
                         ShowSupportURLSite();
                     }
@@ -332,7 +332,7 @@ namespace Deimos
 
                     // Button 2 switches to maintenance mode and keeps the form open; any other
                     // choice closes it.
-                    if (MsgBox.GetClickedResult() == 2)
+                    if (MsgBox.GetClickedResult() == (int)CustomMessageBox.eClicked.Button2)
                     {
                         ChangeMaintenanceMode();
                         return;
@@ -649,7 +649,7 @@ namespace Deimos
             IRCodeMode.Init(irCtrl);
 
             // setup control settings
-            CheckWriteDialog();
+            ShowSelectedMode();
 
             // The window position is restored last, after all controls are set up.
             LoadWindowPosFromReg();
@@ -780,7 +780,7 @@ namespace Deimos
             // check menu created already or not
             if (bCustomMenuCreated)
             {
-                DeleteMenu(hSys, ID_MENU_ABOUT, 0);
+                DeleteMenu(hSys, ID_MENU_ABOUT, MF_BYCOMMAND);
             }
             else
             {
@@ -790,10 +790,8 @@ namespace Deimos
             // getting menu number
             uint n = GetMenuItemCount(hSys);
 
-            String str = Deimos.Properties.Resources.AboutMenuString;
-
             // insert to about & position minus 2 (for separator & close)
-            InsertMenu(hSys, n - 2, 1024u, ID_MENU_ABOUT, str);
+            InsertMenu(hSys, n - 2, MF_BYPOSITION, ID_MENU_ABOUT, Deimos.Properties.Resources.AboutMenuString);
         }
 
         private bool IsLock()
@@ -816,7 +814,7 @@ namespace Deimos
             if (m.Msg == WM_SYSCOMMAND)
             {
                 // The low 16 bits of wParam carry the command identifier.
-                if ((m.WParam.ToInt32() & 0xffff) == 10000)
+                if ((m.WParam.ToInt32() & 0xffff) == ID_MENU_ABOUT)
                 {
                     About aboutForm = new About();
                     aboutForm.Text = Deimos.Properties.Resources.AboutMenuTitle;
@@ -845,7 +843,7 @@ namespace Deimos
                     return;
                 }
             }
-            else if (m.Msg == 1025 && bCloseRequestPosted)
+            else if (m.Msg == WM_USER_CLOSE && bCloseRequestPosted)
             {
                 // Under Mono 1025 is also the mouse-entered message, so only the close request
                 // posted above closes the window.
@@ -855,7 +853,7 @@ namespace Deimos
             else if (m.Msg == WM_INITMENUPOPUP)
             {
                 // The item is added only when the high word of lParam is not zero.
-                if ((((IntPtr)m.LParam).ToInt32() & 0xFFFF0000) != 0)
+                if ((m.LParam.ToInt32() & 0xFFFF0000) != 0)
                 {
                     SetCustomMenu();
                 }
