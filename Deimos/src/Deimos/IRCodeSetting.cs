@@ -416,18 +416,15 @@ namespace Deimos
 
 			InitDefaultComonParam();
 
-			string[] str2 = new string[]{"TV" ,"","",	"",""};
-			ListViewItem lvi2 = new ListViewItem(str2,-1,Color.Empty,Color.FromArgb(217,231,247),null);
+			ListViewItem lvi2 = new ListViewItem(new string[]{"TV" ,"","",	"",""},-1,Color.Empty,Color.FromArgb(217,231,247),null);
 			lvi2.Tag = (int)InpComponent.Common1;
 			m_listViewIRCommon.Items.Add(lvi2);
 			
-			string[] str3 = new string[]{"Projector","","",	"",""};
-			lvi2 = new ListViewItem(str3);
+			lvi2 = new ListViewItem(new string[]{"Projector","","",	"",""});
 			lvi2.Tag = (int)InpComponent.Common2;
 			m_listViewIRCommon.Items.Add(lvi2);
 
-			string[] str4 = new string[]{"Light","","",	"",""};
-			lvi2 = new ListViewItem(str4,-1,Color.Empty,Color.FromArgb(217,231,247),null);
+			lvi2 = new ListViewItem(new string[]{"Light","","",	"",""},-1,Color.Empty,Color.FromArgb(217,231,247),null);
 			lvi2.Tag = (int)InpComponent.Common3;
 			m_listViewIRCommon.Items.Add(lvi2);
 
