@@ -641,7 +641,7 @@ namespace Deimos
 		{
 			int i,iIndex;
 			string		strCategory;
-			int[]		num = {0,0,0};
+			int[]		categoryCount = {0,0,0};
 
 			for( i = 0; i < m_listViewIRCommon.Items.Count; i ++ )
 			{
@@ -651,9 +651,9 @@ namespace Deimos
 				val = m_PresetData[iIndex].m_Category.Integer;
 				switch(val)
 				{
-					case PresetCategory.eValue.TV:			num[0] ++; break;
-					case PresetCategory.eValue.PROJECTOR:	num[1] ++; break;
-					case PresetCategory.eValue.LIGHT:		num[2] ++; break;
+					case PresetCategory.eValue.TV:			categoryCount[0] ++; break;
+					case PresetCategory.eValue.PROJECTOR:	categoryCount[1] ++; break;
+					case PresetCategory.eValue.LIGHT:		categoryCount[2] ++; break;
 				}
 
 				m_listViewIRCommon.Items[i].SubItems[(int)Param.Category].Text
@@ -691,21 +691,21 @@ namespace Deimos
 				{
 					case PresetCategory.eValue.TV:			
 						executeNum[0] ++;
-						if(num[0]>=2)
+						if(categoryCount[0]>=2)
 						{
 							strCategory += executeNum[0].ToString();
 						}
 						break;
 					case PresetCategory.eValue.PROJECTOR:	
 						executeNum[1] ++;
-						if(num[1]>=2)
+						if(categoryCount[1]>=2)
 						{
 							strCategory += executeNum[1].ToString();
 						}
 						break;
 					case PresetCategory.eValue.LIGHT:		
 						executeNum[2] ++;
-						if(num[2]>=2)
+						if(categoryCount[2]>=2)
 						{
 							strCategory += executeNum[2].ToString();
 						}
