@@ -647,9 +647,7 @@ namespace Deimos
 			{
 				iIndex = (int)m_listViewIRCommon.Items[i].Tag;
 				strCategory	= m_PresetData[iIndex].m_Category.String;
-				PresetCategory.eValue val;
-				val = m_PresetData[iIndex].m_Category.Integer;
-				switch(val)
+				switch(m_PresetData[iIndex].m_Category.Integer)
 				{
 					case PresetCategory.eValue.TV:			categoryCount[0] ++; break;
 					case PresetCategory.eValue.PROJECTOR:	categoryCount[1] ++; break;
