@@ -1343,7 +1343,7 @@ namespace Deimos
 				m_arrMacroItemValue[iCount++] = 16;			
 			}
 			// Common
-			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[0].SubItems[0].Text;
+			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[0].SubItems[(int)Param.InputComp].Text;
 			// Any common slot whose label starts with "TV" gets "(common)" appended. This keeps it
 			// distinct from the TV input's name in the macro component list. A category with no
 			// name leaves the label empty.
@@ -1351,12 +1351,12 @@ namespace Deimos
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
 			m_arrMacroItemValue[iCount++] = 17;			
 			
-			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[1].SubItems[0].Text;
+			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[1].SubItems[(int)Param.InputComp].Text;
 			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
 			m_arrMacroItemValue[iCount++] = 18;			
 
-			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[2].SubItems[0].Text;
+			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[2].SubItems[(int)Param.InputComp].Text;
 			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
 
@@ -1859,9 +1859,9 @@ namespace Deimos
 						str	= KeyCode[iCode - 1];
 
 					}
-					m_LVITM.SubItems[2].Text
+					m_LVITM.SubItems[(int)ParamMacro.Code + 1].Text
 						= str;
-					m_LVITM.SubItems[3].Text
+					m_LVITM.SubItems[(int)ParamMacro.Duration + 1].Text
 						= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].ToDurationString();
 
 				}
