@@ -35,7 +35,7 @@ namespace Deimos
 			HDMI6				= 16,
 			/// <summary>
 			/// Common1..Common3 are also indexed by literal values elsewhere: 17 and 18 in
-			/// GetMacroNameFromInputSetting, and mc_iMacroInputCount (19) for Common3. If these
+			/// GetPresetDataFromIF and SetPresetDataToIF, and mc_iMacroInputCount (19) for Common3. If these
 			/// values move, those places must move with them.
 			/// </summary>
 			Common1				= 17,	// Indexが変更された場合、対応するmc_iMacroInputCountの値を変更すること
@@ -1285,62 +1285,60 @@ namespace Deimos
 			m_arrMacroItemValue		= new int[j];
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.BD );			
-			// These values are InpComponent numbers written as literals. They must stay in step
-			// with the enum.
-			m_arrMacroItemValue[iCount++] = 2;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.BD;			
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.DVD );			
-			m_arrMacroItemValue[iCount++] = 3;
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.DVD;
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.SAT );			
-			m_arrMacroItemValue[iCount++] = 4;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.SAT;			
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.TV );			
-			m_arrMacroItemValue[iCount++] = 5;	
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.TV;	
 
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.Video1 );	
-			m_arrMacroItemValue[iCount++] = 0;
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.Video1;
 						
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.Video2 );			
-			m_arrMacroItemValue[iCount++] = 1;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.Video2;			
 
 			if( ModelInfo.GetCode() != enumModelCode.N21 )
 			{
 				if( ModelInfo.GetCode() == enumModelCode.A56 )
 				{
 					m_strMacroNames[iCount]	= GetInputNameString( InpComponent.Tape );			
-					m_arrMacroItemValue[iCount++] = 6;
+					m_arrMacroItemValue[iCount++] = (int)InpComponent.Tape;
 					m_strMacroNames[iCount]	= GetInputNameString( InpComponent.MD );			
-					m_arrMacroItemValue[iCount++] = 7;
+					m_arrMacroItemValue[iCount++] = (int)InpComponent.MD;
 				}else{
 					m_strMacroNames[iCount]	= GetInputNameString( InpComponent.MD );			
-					m_arrMacroItemValue[iCount++] = 7;
+					m_arrMacroItemValue[iCount++] = (int)InpComponent.MD;
 				}
 			}
 
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.SACD_CD );			
-			m_arrMacroItemValue[iCount++] = 8;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.SACD_CD;			
 			if( ModelInfo.InputIndividual.IsTunerEnabled() )
 			{
 				m_strMacroNames[iCount]	= GetInputNameString( InpComponent.Tuner );			
-				m_arrMacroItemValue[iCount++] = 9;			
+				m_arrMacroItemValue[iCount++] = (int)InpComponent.Tuner;			
 			}
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.MultiIn );			
-			m_arrMacroItemValue[iCount++] = 10;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.MultiIn;			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI1 );			
-			m_arrMacroItemValue[iCount++] = 11;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI1;			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI2 );			
-			m_arrMacroItemValue[iCount++] = 12;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI2;			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI3 );			
-			m_arrMacroItemValue[iCount++] = 13;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI3;			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI4 );			
-			m_arrMacroItemValue[iCount++] = 14;
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI4;
 			if( ModelInfo.InputIndividual.GetHDMICount() == 6 )
 			{
 				m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI5 );			
-				m_arrMacroItemValue[iCount++] = 15;			
+				m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI5;			
 				m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI6 );			
-				m_arrMacroItemValue[iCount++] = 16;			
+				m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI6;			
 			}
 			// Common
 			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[0].SubItems[(int)Param.InputComp].Text;
@@ -1349,12 +1347,12 @@ namespace Deimos
 			// name leaves the label empty.
 			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
-			m_arrMacroItemValue[iCount++] = 17;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.Common1;			
 			
 			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[1].SubItems[(int)Param.InputComp].Text;
 			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
-			m_arrMacroItemValue[iCount++] = 18;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.Common2;			
 
 			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[2].SubItems[(int)Param.InputComp].Text;
 			if( m_strMacroNames[iCount].StartsWith("TV") )
