@@ -717,51 +717,51 @@ namespace Deimos
 
 		public void DisplayMacroData()
 		{
-			int iComponent,iMacroComponent,iCode;
+			int iStep,iMacroComponent,iCode;
 			string strData;
 
-			string[] Category;
+			string[] KeyCode;
 
 			// Macroコンポーネントの取得
 			GetMacroNameFromInputSetting();
 
-			for(iComponent = 0; iComponent < m_listViewMacro.Items.Count; iComponent ++)
+			for(iStep = 0; iStep < m_listViewMacro.Items.Count; iStep ++)
 			{
 				iMacroComponent
-					= m_MacroData[m_iInputNumber].m_List[iComponent].m_nComponent;
+					= m_MacroData[m_iInputNumber].m_List[iStep].m_nComponent;
 
 				strData = "None";
 				if( iMacroComponent == MACRO_COMP_NONE )
 				{
-					m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Component + 1].Text	= "None";
+					m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Component + 1].Text	= "None";
 				}
 				else if( iMacroComponent == MACRO_COMP_WAIT )
 				{
 					strData = "---";
-					m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Component + 1].Text	= "Wait";
+					m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Component + 1].Text	= "Wait";
 				}
 				else
 				{
-					m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Component + 1].Text
+					m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Component + 1].Text
 						= GetInputNameString( (InpComponent)iMacroComponent );
 				}
 
 				iMacroComponent = GetFixCategory(iMacroComponent);
 
-				iCode	= m_MacroData[m_iInputNumber].m_List[iComponent].m_nCode;
+				iCode	= m_MacroData[m_iInputNumber].m_List[iStep].m_nCode;
 				if( iCode != 0 && iMacroComponent != MACRO_COMP_NONE && iMacroComponent != MACRO_COMP_WAIT )
 				{
-					m_IRCodeMgr.GetKeyStrings(iMacroComponent, out Category);
+					m_IRCodeMgr.GetKeyStrings(iMacroComponent, out KeyCode);
 					// m_nCode is 1-based; 0 means no key is assigned. A code of 1 reads
-					// Category[0].
-					strData	= Category[iCode - 1];
+					// KeyCode[0].
+					strData	= KeyCode[iCode - 1];
 
 				}
-				m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Code + 1].Text
+				m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Code + 1].Text
 					= strData;
 
-				m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Duration + 1].Text
-					= m_MacroData[m_iInputNumber].m_List[iComponent].ToDurationString();
+				m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Duration + 1].Text
+					= m_MacroData[m_iInputNumber].m_List[iStep].ToDurationString();
 
 
 			}
