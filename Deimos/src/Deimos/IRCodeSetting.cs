@@ -1698,23 +1698,23 @@ namespace Deimos
 				{
 					// The row's Tag holds its InpComponent value, which is also its index into
 					// m_PresetData.
-					int	iCategory		= (int)m_LVITM.Tag;
+					int	iInputComponent		= (int)m_LVITM.Tag;
 
-					m_PresetData[iCategory].m_Category.String	= m_PullDownCategory.GetString();
+					m_PresetData[iInputComponent].m_Category.String	= m_PullDownCategory.GetString();
 
-					m_LVSBITM.Text = m_PresetData[iCategory].m_Category.String;
+					m_LVSBITM.Text = m_PresetData[iInputComponent].m_Category.String;
 
 					// Changing the category resets the manufacturer to 0, and the code to that
 					// category's first code, so stale brand and code pairs are not kept.
-					m_PresetData[iCategory].m_nManufacturer = 0;
+					m_PresetData[iInputComponent].m_nManufacturer = 0;
 					int iCat		= m_IRCodeMgr.GetCategoryId(m_LVSBITM.Text);
 					int iPPCode;
 
 					m_IRCodeMgr.GetPPCode(iCat,0,0,out iPPCode);
-					m_PresetData[iCategory].m_nPPCode = iPPCode;
+					m_PresetData[iInputComponent].m_nPPCode = iPPCode;
 
 					//とりあえずNoneは設定を表示しない
-					if( m_PresetData[iCategory].m_Category.Integer==PresetCategory.eValue.None)
+					if( m_PresetData[iInputComponent].m_Category.Integer==PresetCategory.eValue.None)
 					{
 						m_LVITM.SubItems[(int)Param.Manufact].Text = "None";
 						m_LVITM.SubItems[(int)Param.Code].Text = "None";
@@ -1748,11 +1748,11 @@ namespace Deimos
 			{
 				if(bUpdateValue)
 				{
-					int	iCategory		= (int)m_LVITM.Tag;
+					int	iInputComponent		= (int)m_LVITM.Tag;
 
 					// The manufacturer is stored as its position in the brand list for the row's
 					// category.
-					m_PresetData[iCategory].m_nManufacturer = m_PullDownManufacturer.GetSelectedIndex();
+					m_PresetData[iInputComponent].m_nManufacturer = m_PullDownManufacturer.GetSelectedIndex();
 					
 					m_LVSBITM.Text			= m_PullDownManufacturer.GetString();
 
@@ -1765,7 +1765,7 @@ namespace Deimos
 					{
 						// After a brand change the code defaults to the first code listed for that
 						// category and brand.
-						m_PresetData[iCategory].m_nPPCode	= int.Parse(strArray[0]);
+						m_PresetData[iInputComponent].m_nPPCode	= int.Parse(strArray[0]);
 						m_LVITM.SubItems[(int)Param.Code].Text = strArray[0];
 					}
 				}
@@ -1778,11 +1778,11 @@ namespace Deimos
 
 				if(bUpdateValue)
 				{
-					int	iCategory		= (int)m_LVITM.Tag;
+					int	iInputComponent		= (int)m_LVITM.Tag;
 
-					m_PresetData[iCategory].m_nPPCode	= int.Parse( m_PullDownCode.GetString());
+					m_PresetData[iInputComponent].m_nPPCode	= int.Parse( m_PullDownCode.GetString());
 
-					m_LVSBITM.Text = m_PresetData[iCategory].m_nPPCode.ToString("0000");
+					m_LVSBITM.Text = m_PresetData[iInputComponent].m_nPPCode.ToString("0000");
 				}
 
 				m_PullDownCode.Destroy();
