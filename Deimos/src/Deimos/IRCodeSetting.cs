@@ -1645,10 +1645,10 @@ namespace Deimos
 					return;
 				}
 
-				int		i	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nDuration;
+				int		iDuration	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nDuration;
 
 				// 0x1f is the last index of the 32-entry duration table, "60s".
-				if( i < 0 || i > 0x1f )
+				if( iDuration < 0 || iDuration > 0x1f )
 				{
 					//あり得ない
 					return;
@@ -1835,20 +1835,20 @@ namespace Deimos
 					}
 					m_LVSBITM.Text = m_PullDownMacroComponent.GetString(); // テーブル整形
 
-					int		i	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nComponent;
+					int		iNewComponent	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nComponent;
 
 					m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nCode
-						= (i == MACRO_COMP_WAIT || i == MACRO_COMP_NONE) ? 0 : 1;
+						= (iNewComponent == MACRO_COMP_WAIT || iNewComponent == MACRO_COMP_NONE) ? 0 : 1;
 					m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nDuration	= 0;
 
 					int		iCode	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nCode;
 
-					string		str = (i == MACRO_COMP_WAIT) ?  "---" : "None";
+					string		str = (iNewComponent == MACRO_COMP_WAIT) ?  "---" : "None";
 					if( iCode != 0 &&
-						i != MACRO_COMP_WAIT &&
-						i != MACRO_COMP_NONE )
+						iNewComponent != MACRO_COMP_WAIT &&
+						iNewComponent != MACRO_COMP_NONE )
 					{
-						int	fixCategory = GetFixCategory( i );
+						int	fixCategory = GetFixCategory( iNewComponent );
 						string[]	KeyCode;
 						m_IRCodeMgr.GetKeyStrings( fixCategory, out KeyCode );
 						// The code is 1-based, so iCode 1 maps to KeyCode[0]. It was set to 1 just
