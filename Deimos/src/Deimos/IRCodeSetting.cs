@@ -1279,10 +1279,10 @@ namespace Deimos
 			// The array length equals the number of visible preset rows, input plus common. The
 			// number of entries written below must equal it exactly: any model or tuner or HDMI
 			// difference from the list built in Init leaves entries null or overflows.
-			int		j	= m_listViewIRInput.Items.Count + m_listViewIRCommon.Items.Count;
+			int		iRowCount	= m_listViewIRInput.Items.Count + m_listViewIRCommon.Items.Count;
 
-			m_strMacroNames			= new string[j];
-			m_arrMacroItemValue		= new int[j];
+			m_strMacroNames			= new string[iRowCount];
+			m_arrMacroItemValue		= new int[iRowCount];
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.BD );			
 			m_arrMacroItemValue[iCount++] = (int)InpComponent.BD;			
