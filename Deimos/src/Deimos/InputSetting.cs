@@ -1179,12 +1179,12 @@ namespace Deimos
 			// Each entry is an index into m_ListTbl, and its position in this list is the ListView
 			// row. IFDataOfRow and RowOfIFData depend on this order matching the rows created
 			// below.
-			m_arryaInputItem.Add(2);		// BD
-			m_arryaInputItem.Add(3);		// DVD
-			m_arryaInputItem.Add(4);		// SAT/CATV
-			m_arryaInputItem.Add(5);		// TV
-			m_arryaInputItem.Add(0);		// Video1
-			m_arryaInputItem.Add(1);		// Video2
+			m_arryaInputItem.Add((int)InpType.BD);		// BD
+			m_arryaInputItem.Add((int)InpType.DVD);		// DVD
+			m_arryaInputItem.Add((int)InpType.SAT);		// SAT/CATV
+			m_arryaInputItem.Add((int)InpType.TV);		// TV
+			m_arryaInputItem.Add((int)InpType.Video1);		// Video1
+			m_arryaInputItem.Add((int)InpType.Video2);		// Video2
 			// モデルがN21の場合Tape、MDなし
 			if (ModelInfo.GetCode() != enumModelCode.N21)
 			{
@@ -1192,44 +1192,44 @@ namespace Deimos
 				if (ModelInfo.InputIndividual.IsMDTapeMix())
 				{
 					// Tape ⇔ MD設定可能
-					m_arryaInputItem.Add(7);	// MD/Tape =MD
+					m_arryaInputItem.Add((int)InpType.MD_Tape);	// MD/Tape =MD
 				}
 				else
 				{
-					m_arryaInputItem.Add(6);	// Tape
-					m_arryaInputItem.Add(7);	// MD
+					m_arryaInputItem.Add((int)InpType.Tape);	// Tape
+					m_arryaInputItem.Add((int)InpType.MD);	// MD
 				}
 			}
 			// Entries 12 (DMPORT2) and 21 (Tuner) are only added conditionally, or never, so the
 			// row indices are not contiguous with InpType.
-			m_arryaInputItem.Add(8);		// SA-CD/CD
+			m_arryaInputItem.Add((int)InpType.SACD_CD);		// SA-CD/CD
 			if (ModelInfo.InputIndividual.IsTunerEnabled())
 			{
 				m_arryaInputItem.Add((int)InpType.Tuner);	// Tuner
 			}
 			if (ModelInfo.InputIndividual.IsPhonoEnabled())
 			{
-				m_arryaInputItem.Add(9);	// Phono
+				m_arryaInputItem.Add((int)InpType.Phono);	// Phono
 			}
 			if (ModelInfo.InputIndividual.IsMultiInEnabled())
 			{
-				m_arryaInputItem.Add(10);	// MultiIn
+				m_arryaInputItem.Add((int)InpType.MultiIn);	// MultiIn
 			}
-			m_arryaInputItem.Add(11);		// DMPORT1
-			m_arryaInputItem.Add(13);		// HDMI1
-			m_arryaInputItem.Add(14);		// HDMI2
-			m_arryaInputItem.Add(15);		// HDMI3
-			m_arryaInputItem.Add(16);		// HDMI4
+			m_arryaInputItem.Add((int)InpType.DMPORT1);		// DMPORT1
+			m_arryaInputItem.Add((int)InpType.HDMI1);		// HDMI1
+			m_arryaInputItem.Add((int)InpType.HDMI2);		// HDMI2
+			m_arryaInputItem.Add((int)InpType.HDMI3);		// HDMI3
+			m_arryaInputItem.Add((int)InpType.HDMI4);		// HDMI4
 			// HDMI5 and HDMI6 appear only when the model reports exactly six HDMI inputs.
 			if (ModelInfo.InputIndividual.GetHDMICount() == 6)
 			{
-				m_arryaInputItem.Add(17);		// HDMI5
-				m_arryaInputItem.Add(18);		// HDMI6
+				m_arryaInputItem.Add((int)InpType.HDMI5);		// HDMI5
+				m_arryaInputItem.Add((int)InpType.HDMI6);		// HDMI6
 			}
-			m_arryaInputItem.Add(19);       // Server
+			m_arryaInputItem.Add((int)InpType.Server);       // Server
 			if (ModelInfo.InputIndividual.IsRhapsodyEnabled())
 			{
-				m_arryaInputItem.Add(20);   // Rhapsody
+				m_arryaInputItem.Add((int)InpType.Rhapsody);   // Rhapsody
 			}
 			// リストアイテムを設定
 			for (int i = 0; i < m_arryaInputItem.Count; i++)
