@@ -1830,7 +1830,7 @@ namespace Deimos
 				if ( !itemData.Equals(m_lvSourceList.Items[row]) )
 					continue;
 				// Functionクリック
-				if ( subItemData.Equals(m_lvSourceList.Items[row].SubItems[0]) )
+				if ( subItemData.Equals(m_lvSourceList.Items[row].SubItems[(int)Param.Function]) )
 				{
 					DestroyAllEditWindow(true);
 					return;
@@ -2898,7 +2898,7 @@ namespace Deimos
 			// 各項目に設定したフォントをセットする
 			e.Item.SubItems[(int)Param.Function].Font = IndivFont;
 			// Columns 2 to 7 get the shared font. SW Level and SW LPF (8, 9) keep the list's font.
-			for ( int i = 2; i < 8; i++ )
+			for ( int i = (int)Param.Name; i < (int)Param.SWLevel; i++ )
 			{
 				e.Item.SubItems[i].Font = IndivFont;
 			}
