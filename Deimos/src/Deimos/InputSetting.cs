@@ -2053,7 +2053,7 @@ namespace Deimos
 			if ( m_TextBoxName == null &&
 				 iLvIFIndex != (int)InpType.Server && iLvIFIndex != (int)InpType.Rhapsody )
 			{
-				string strInput = m_ListTbl[(int)iLvIFIndex].Name;
+				string strInput = m_ListTbl[iLvIFIndex].Name;
 				if (strInput != null)
 				{
 					// Trailing spaces are removed for editing. DestroyAllEditWindow pads the name
