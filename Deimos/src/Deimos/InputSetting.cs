@@ -61,7 +61,7 @@ namespace Deimos
 		private AVSyncTBar m_TrackBarAVSync;
 		private bool m_bAvSyncShowed;
 		private int m_iSourceListDataRow;                   // AVSync編集中のデータテーブルインデックス
-		private int m_index;
+		private int m_iAVSyncRow;
 		private Point m_MousePos;
 
 		/// <summary>
@@ -1904,7 +1904,7 @@ namespace Deimos
 					m_TrackBarAVSync.SetString(m_lvSourceList.Items[row].SubItems[(int)Param.AVSync].Text);
 					m_TrackBarAVSync.Show();
 					m_TrackBarAVSync.LostFocus += new EventHandler(this.m_TrackBarAVSync_LostFocus);
-					m_index = row;
+					m_iAVSyncRow = row;
 					// The row and table index are kept because the LostFocus handler runs later,
 					// after m_TablePosition may have changed.
 					m_iSourceListDataRow = iLvIFIndex;
@@ -1971,7 +1971,7 @@ namespace Deimos
 		{
 			if ( m_TrackBarAVSync.IsOKClicked())
 			{
-				m_lvSourceList.Items[m_index].SubItems[(int)Param.AVSync].Text = m_TrackBarAVSync.GetString();
+				m_lvSourceList.Items[m_iAVSyncRow].SubItems[(int)Param.AVSync].Text = m_TrackBarAVSync.GetString();
 				m_ListTbl[m_iSourceListDataRow].AVSync.String = m_TrackBarAVSync.GetString();
 				// This writes the same text as the line above, through m_TablePosition, which
 				// still points at this cell unless another cell was clicked in the meantime.
