@@ -2707,12 +2707,12 @@ namespace Deimos
 			//
 			// 表示行からデータテーブルのインデックスを取得
 			//
-			int iRow = IFDataOfRow(m_TablePosition.Row);
+			int iLvIFIndex = IFDataOfRow(m_TablePosition.Row);
 			// Icon
 			if ( m_PullDownIcon != null )
 			{
 				if ( bUpdateValue == true )
-					m_ListTbl[iRow].Icon.String = m_PullDownIcon.GetString();
+					m_ListTbl[iLvIFIndex].Icon.String = m_PullDownIcon.GetString();
 				m_PullDownIcon.Destroy();
 				m_PullDownIcon = null;
 			}
@@ -2728,19 +2728,19 @@ namespace Deimos
 				{
 					strName += " ";
 				}
-				m_ListTbl[iRow].Name = strName;
+				m_ListTbl[iLvIFIndex].Name = strName;
 				if (strName.Trim().Length == 0)
 				{
 					//
 					// もし、Inputの文字列が空白になったら、InputのFunctionをセットする
 					//
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].funcName;
+						= m_ListTbl[iLvIFIndex].funcName;
 				}
 				else
 				{
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].Name;
+						= m_ListTbl[iLvIFIndex].Name;
 				}
 
 				m_TextBoxName.Destroy();
@@ -2752,7 +2752,7 @@ namespace Deimos
 				// PullDownされた内容取得
 				string strVAssign = m_PullDownVideoAssign.GetString();
 				// HDMI1〜6の場合、Control for HDMIがONならコンポーネントは割り当て不可
-				switch ( iRow )
+				switch ( iLvIFIndex )
 				{
 					case (int)InpType.HDMI1:
 					case (int)InpType.HDMI2:
@@ -2775,10 +2775,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].VAssign.String = strVAssign;
+					m_ListTbl[iLvIFIndex].VAssign.String = strVAssign;
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].VAssign.String;
+						= m_ListTbl[iLvIFIndex].VAssign.String;
 				}
 				m_PullDownVideoAssign.Destroy();
 				m_PullDownVideoAssign = null;
@@ -2789,14 +2789,14 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].AAssign.String = m_PullDownAudioAssign.GetString();
+					m_ListTbl[iLvIFIndex].AAssign.String = m_PullDownAudioAssign.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].AAssign.String;
+						= m_ListTbl[iLvIFIndex].AAssign.String;
 				}
 				// The greying follows the stored assignment, so a value that was not saved does not
 				// change it.
-				if ( m_ListTbl[iRow].AAssign.String == "Analog"
+				if ( m_ListTbl[iLvIFIndex].AAssign.String == "Analog"
 					 || m_lvSourceList.Items[m_TablePosition.Row].SubItems[(int)Param.DPriority].Text == "N/A" )
 				{
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[(int)Param.DPriority].ForeColor = SystemColors.ControlDark;
@@ -2819,10 +2819,10 @@ namespace Deimos
 					if ( strText != null )
 					{
 						// PullDownされた内容をもとに、設定の更新
-						m_ListTbl[iRow].SField.String = strText;
+						m_ListTbl[iLvIFIndex].SField.String = strText;
 						// 同時に表示値にも反映
 						m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-							= m_ListTbl[iRow].SField.String;
+							= m_ListTbl[iLvIFIndex].SField.String;
 					}
 				}
 				m_PullDownSoundField.Destroy();
@@ -2834,10 +2834,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].AVSync.String = m_PullDownAVSync.GetString();
+					m_ListTbl[iLvIFIndex].AVSync.String = m_PullDownAVSync.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].AVSync.String;
+						= m_ListTbl[iLvIFIndex].AVSync.String;
 				}
 				m_PullDownAVSync.Destroy();
 				m_PullDownAVSync = null;
@@ -2848,10 +2848,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].DPriority.String = m_PullDownDPriority.GetString();
+					m_ListTbl[iLvIFIndex].DPriority.String = m_PullDownDPriority.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].DPriority.String;
+						= m_ListTbl[iLvIFIndex].DPriority.String;
 				}
 				m_PullDownDPriority.Destroy();
 				m_PullDownDPriority = null;
@@ -2862,10 +2862,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].SWLevel.String = m_PullDownSWLevel.GetString();
+					m_ListTbl[iLvIFIndex].SWLevel.String = m_PullDownSWLevel.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].SWLevel.String;
+						= m_ListTbl[iLvIFIndex].SWLevel.String;
 				}
 				m_PullDownSWLevel.Destroy();
 				m_PullDownSWLevel = null;
@@ -2876,10 +2876,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].SWLPF.String = m_PullDownSWLPF.GetString();
+					m_ListTbl[iLvIFIndex].SWLPF.String = m_PullDownSWLPF.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].SWLPF.String;
+						= m_ListTbl[iLvIFIndex].SWLPF.String;
 				}
 				m_PullDownSWLPF.Destroy();
 				m_PullDownSWLPF = null;
