@@ -35,7 +35,7 @@ namespace Deimos
 			HDMI6				= 16,
 			/// <summary>
 			/// Common1..Common3 are also indexed by literal values elsewhere: 17 and 18 in
-			/// GetMacroNameFromInputSetting, and mc_iMacroInputCount (19) for Common3. If these
+			/// GetPresetDataFromIF and SetPresetDataToIF, and mc_iMacroInputCount (19) for Common3. If these
 			/// values move, those places must move with them.
 			/// </summary>
 			Common1				= 17,	// Indexが変更された場合、対応するmc_iMacroInputCountの値を変更すること
@@ -416,18 +416,15 @@ namespace Deimos
 
 			InitDefaultComonParam();
 
-			string[] str2 = new string[]{"TV" ,"","",	"",""};
-			ListViewItem lvi2 = new ListViewItem(str2,-1,Color.Empty,Color.FromArgb(217,231,247),null);
+			ListViewItem lvi2 = new ListViewItem(new string[]{"TV" ,"","",	"",""},-1,Color.Empty,Color.FromArgb(217,231,247),null);
 			lvi2.Tag = (int)InpComponent.Common1;
 			m_listViewIRCommon.Items.Add(lvi2);
 			
-			string[] str3 = new string[]{"Projector","","",	"",""};
-			lvi2 = new ListViewItem(str3);
+			lvi2 = new ListViewItem(new string[]{"Projector","","",	"",""});
 			lvi2.Tag = (int)InpComponent.Common2;
 			m_listViewIRCommon.Items.Add(lvi2);
 
-			string[] str4 = new string[]{"Light","","",	"",""};
-			lvi2 = new ListViewItem(str4,-1,Color.Empty,Color.FromArgb(217,231,247),null);
+			lvi2 = new ListViewItem(new string[]{"Light","","",	"",""},-1,Color.Empty,Color.FromArgb(217,231,247),null);
 			lvi2.Tag = (int)InpComponent.Common3;
 			m_listViewIRCommon.Items.Add(lvi2);
 
@@ -644,19 +641,17 @@ namespace Deimos
 		{
 			int i,iIndex;
 			string		strCategory;
-			int[]		num = {0,0,0};
+			int[]		categoryCount = {0,0,0};
 
 			for( i = 0; i < m_listViewIRCommon.Items.Count; i ++ )
 			{
 				iIndex = (int)m_listViewIRCommon.Items[i].Tag;
 				strCategory	= m_PresetData[iIndex].m_Category.String;
-				PresetCategory.eValue val;
-				val = m_PresetData[iIndex].m_Category.Integer;
-				switch(val)
+				switch(m_PresetData[iIndex].m_Category.Integer)
 				{
-					case PresetCategory.eValue.TV:			num[0] ++; break;
-					case PresetCategory.eValue.PROJECTOR:	num[1] ++; break;
-					case PresetCategory.eValue.LIGHT:		num[2] ++; break;
+					case PresetCategory.eValue.TV:			categoryCount[0] ++; break;
+					case PresetCategory.eValue.PROJECTOR:	categoryCount[1] ++; break;
+					case PresetCategory.eValue.LIGHT:		categoryCount[2] ++; break;
 				}
 
 				m_listViewIRCommon.Items[i].SubItems[(int)Param.Category].Text
@@ -694,21 +689,21 @@ namespace Deimos
 				{
 					case PresetCategory.eValue.TV:			
 						executeNum[0] ++;
-						if(num[0]>=2)
+						if(categoryCount[0]>=2)
 						{
 							strCategory += executeNum[0].ToString();
 						}
 						break;
 					case PresetCategory.eValue.PROJECTOR:	
 						executeNum[1] ++;
-						if(num[1]>=2)
+						if(categoryCount[1]>=2)
 						{
 							strCategory += executeNum[1].ToString();
 						}
 						break;
 					case PresetCategory.eValue.LIGHT:		
 						executeNum[2] ++;
-						if(num[2]>=2)
+						if(categoryCount[2]>=2)
 						{
 							strCategory += executeNum[2].ToString();
 						}
@@ -722,51 +717,51 @@ namespace Deimos
 
 		public void DisplayMacroData()
 		{
-			int iComponent,iMacroComponent,iCode;
+			int iStep,iMacroComponent,iCode;
 			string strData;
 
-			string[] Category;
+			string[] KeyCode;
 
 			// Macroコンポーネントの取得
 			GetMacroNameFromInputSetting();
 
-			for(iComponent = 0; iComponent < m_listViewMacro.Items.Count; iComponent ++)
+			for(iStep = 0; iStep < m_listViewMacro.Items.Count; iStep ++)
 			{
 				iMacroComponent
-					= m_MacroData[m_iInputNumber].m_List[iComponent].m_nComponent;
+					= m_MacroData[m_iInputNumber].m_List[iStep].m_nComponent;
 
 				strData = "None";
 				if( iMacroComponent == MACRO_COMP_NONE )
 				{
-					m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Component + 1].Text	= "None";
+					m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Component + 1].Text	= "None";
 				}
 				else if( iMacroComponent == MACRO_COMP_WAIT )
 				{
 					strData = "---";
-					m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Component + 1].Text	= "Wait";
+					m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Component + 1].Text	= "Wait";
 				}
 				else
 				{
-					m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Component + 1].Text
+					m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Component + 1].Text
 						= GetInputNameString( (InpComponent)iMacroComponent );
 				}
 
 				iMacroComponent = GetFixCategory(iMacroComponent);
 
-				iCode	= m_MacroData[m_iInputNumber].m_List[iComponent].m_nCode;
+				iCode	= m_MacroData[m_iInputNumber].m_List[iStep].m_nCode;
 				if( iCode != 0 && iMacroComponent != MACRO_COMP_NONE && iMacroComponent != MACRO_COMP_WAIT )
 				{
-					m_IRCodeMgr.GetKeyStrings(iMacroComponent, out Category);
+					m_IRCodeMgr.GetKeyStrings(iMacroComponent, out KeyCode);
 					// m_nCode is 1-based; 0 means no key is assigned. A code of 1 reads
-					// Category[0].
-					strData	= Category[iCode - 1];
+					// KeyCode[0].
+					strData	= KeyCode[iCode - 1];
 
 				}
-				m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Code + 1].Text
+				m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Code + 1].Text
 					= strData;
 
-				m_listViewMacro.Items[iComponent].SubItems[(int)ParamMacro.Duration + 1].Text
-					= m_MacroData[m_iInputNumber].m_List[iComponent].ToDurationString();
+				m_listViewMacro.Items[iStep].SubItems[(int)ParamMacro.Duration + 1].Text
+					= m_MacroData[m_iInputNumber].m_List[iStep].ToDurationString();
 
 
 			}
@@ -1284,84 +1279,82 @@ namespace Deimos
 			// The array length equals the number of visible preset rows, input plus common. The
 			// number of entries written below must equal it exactly: any model or tuner or HDMI
 			// difference from the list built in Init leaves entries null or overflows.
-			int		j	= m_listViewIRInput.Items.Count + m_listViewIRCommon.Items.Count;
+			int		iRowCount	= m_listViewIRInput.Items.Count + m_listViewIRCommon.Items.Count;
 
-			m_strMacroNames			= new string[j];
-			m_arrMacroItemValue		= new int[j];
+			m_strMacroNames			= new string[iRowCount];
+			m_arrMacroItemValue		= new int[iRowCount];
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.BD );			
-			// These values are InpComponent numbers written as literals. They must stay in step
-			// with the enum.
-			m_arrMacroItemValue[iCount++] = 2;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.BD;			
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.DVD );			
-			m_arrMacroItemValue[iCount++] = 3;
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.DVD;
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.SAT );			
-			m_arrMacroItemValue[iCount++] = 4;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.SAT;			
 			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.TV );			
-			m_arrMacroItemValue[iCount++] = 5;	
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.TV;	
 
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.Video1 );	
-			m_arrMacroItemValue[iCount++] = 0;
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.Video1;
 						
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.Video2 );			
-			m_arrMacroItemValue[iCount++] = 1;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.Video2;			
 
 			if( ModelInfo.GetCode() != enumModelCode.N21 )
 			{
 				if( ModelInfo.GetCode() == enumModelCode.A56 )
 				{
 					m_strMacroNames[iCount]	= GetInputNameString( InpComponent.Tape );			
-					m_arrMacroItemValue[iCount++] = 6;
+					m_arrMacroItemValue[iCount++] = (int)InpComponent.Tape;
 					m_strMacroNames[iCount]	= GetInputNameString( InpComponent.MD );			
-					m_arrMacroItemValue[iCount++] = 7;
+					m_arrMacroItemValue[iCount++] = (int)InpComponent.MD;
 				}else{
 					m_strMacroNames[iCount]	= GetInputNameString( InpComponent.MD );			
-					m_arrMacroItemValue[iCount++] = 7;
+					m_arrMacroItemValue[iCount++] = (int)InpComponent.MD;
 				}
 			}
 
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.SACD_CD );			
-			m_arrMacroItemValue[iCount++] = 8;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.SACD_CD;			
 			if( ModelInfo.InputIndividual.IsTunerEnabled() )
 			{
 				m_strMacroNames[iCount]	= GetInputNameString( InpComponent.Tuner );			
-				m_arrMacroItemValue[iCount++] = 9;			
+				m_arrMacroItemValue[iCount++] = (int)InpComponent.Tuner;			
 			}
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.MultiIn );			
-			m_arrMacroItemValue[iCount++] = 10;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.MultiIn;			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI1 );			
-			m_arrMacroItemValue[iCount++] = 11;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI1;			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI2 );			
-			m_arrMacroItemValue[iCount++] = 12;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI2;			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI3 );			
-			m_arrMacroItemValue[iCount++] = 13;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI3;			
 			m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI4 );			
-			m_arrMacroItemValue[iCount++] = 14;
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI4;
 			if( ModelInfo.InputIndividual.GetHDMICount() == 6 )
 			{
 				m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI5 );			
-				m_arrMacroItemValue[iCount++] = 15;			
+				m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI5;			
 				m_strMacroNames[iCount]	= GetInputNameString( InpComponent.HDMI6 );			
-				m_arrMacroItemValue[iCount++] = 16;			
+				m_arrMacroItemValue[iCount++] = (int)InpComponent.HDMI6;			
 			}
 			// Common
-			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[0].SubItems[0].Text;
+			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[0].SubItems[(int)Param.InputComp].Text;
 			// Any common slot whose label starts with "TV" gets "(common)" appended. This keeps it
 			// distinct from the TV input's name in the macro component list. A category with no
 			// name leaves the label empty.
 			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
-			m_arrMacroItemValue[iCount++] = 17;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.Common1;			
 			
-			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[1].SubItems[0].Text;
+			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[1].SubItems[(int)Param.InputComp].Text;
 			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
-			m_arrMacroItemValue[iCount++] = 18;			
+			m_arrMacroItemValue[iCount++] = (int)InpComponent.Common2;			
 
-			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[2].SubItems[0].Text;
+			m_strMacroNames[iCount]	= m_listViewIRCommon.Items[2].SubItems[(int)Param.InputComp].Text;
 			if( m_strMacroNames[iCount].StartsWith("TV") )
 				m_strMacroNames[iCount]	= m_strMacroNames[iCount] + "(common)";
 
@@ -1652,10 +1645,10 @@ namespace Deimos
 					return;
 				}
 
-				int		i	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nDuration;
+				int		iDuration	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nDuration;
 
 				// 0x1f is the last index of the 32-entry duration table, "60s".
-				if( i < 0 || i > 0x1f )
+				if( iDuration < 0 || iDuration > 0x1f )
 				{
 					//あり得ない
 					return;
@@ -1705,23 +1698,23 @@ namespace Deimos
 				{
 					// The row's Tag holds its InpComponent value, which is also its index into
 					// m_PresetData.
-					int	iCategory		= (int)m_LVITM.Tag;
+					int	iInputComponent		= (int)m_LVITM.Tag;
 
-					m_PresetData[iCategory].m_Category.String	= m_PullDownCategory.GetString();
+					m_PresetData[iInputComponent].m_Category.String	= m_PullDownCategory.GetString();
 
-					m_LVSBITM.Text = m_PresetData[iCategory].m_Category.String;
+					m_LVSBITM.Text = m_PresetData[iInputComponent].m_Category.String;
 
 					// Changing the category resets the manufacturer to 0, and the code to that
 					// category's first code, so stale brand and code pairs are not kept.
-					m_PresetData[iCategory].m_nManufacturer = 0;
+					m_PresetData[iInputComponent].m_nManufacturer = 0;
 					int iCat		= m_IRCodeMgr.GetCategoryId(m_LVSBITM.Text);
 					int iPPCode;
 
 					m_IRCodeMgr.GetPPCode(iCat,0,0,out iPPCode);
-					m_PresetData[iCategory].m_nPPCode = iPPCode;
+					m_PresetData[iInputComponent].m_nPPCode = iPPCode;
 
 					//とりあえずNoneは設定を表示しない
-					if( m_PresetData[iCategory].m_Category.Integer==PresetCategory.eValue.None)
+					if( m_PresetData[iInputComponent].m_Category.Integer==PresetCategory.eValue.None)
 					{
 						m_LVITM.SubItems[(int)Param.Manufact].Text = "None";
 						m_LVITM.SubItems[(int)Param.Code].Text = "None";
@@ -1755,11 +1748,11 @@ namespace Deimos
 			{
 				if(bUpdateValue)
 				{
-					int	iCategory		= (int)m_LVITM.Tag;
+					int	iInputComponent		= (int)m_LVITM.Tag;
 
 					// The manufacturer is stored as its position in the brand list for the row's
 					// category.
-					m_PresetData[iCategory].m_nManufacturer = m_PullDownManufacturer.GetSelectedIndex();
+					m_PresetData[iInputComponent].m_nManufacturer = m_PullDownManufacturer.GetSelectedIndex();
 					
 					m_LVSBITM.Text			= m_PullDownManufacturer.GetString();
 
@@ -1772,7 +1765,7 @@ namespace Deimos
 					{
 						// After a brand change the code defaults to the first code listed for that
 						// category and brand.
-						m_PresetData[iCategory].m_nPPCode	= int.Parse(strArray[0]);
+						m_PresetData[iInputComponent].m_nPPCode	= int.Parse(strArray[0]);
 						m_LVITM.SubItems[(int)Param.Code].Text = strArray[0];
 					}
 				}
@@ -1785,11 +1778,11 @@ namespace Deimos
 
 				if(bUpdateValue)
 				{
-					int	iCategory		= (int)m_LVITM.Tag;
+					int	iInputComponent		= (int)m_LVITM.Tag;
 
-					m_PresetData[iCategory].m_nPPCode	= int.Parse( m_PullDownCode.GetString());
+					m_PresetData[iInputComponent].m_nPPCode	= int.Parse( m_PullDownCode.GetString());
 
-					m_LVSBITM.Text = m_PresetData[iCategory].m_nPPCode.ToString("0000");
+					m_LVSBITM.Text = m_PresetData[iInputComponent].m_nPPCode.ToString("0000");
 				}
 
 				m_PullDownCode.Destroy();
@@ -1842,20 +1835,20 @@ namespace Deimos
 					}
 					m_LVSBITM.Text = m_PullDownMacroComponent.GetString(); // テーブル整形
 
-					int		i	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nComponent;
+					int		iNewComponent	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nComponent;
 
 					m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nCode
-						= (i == MACRO_COMP_WAIT || i == MACRO_COMP_NONE) ? 0 : 1;
+						= (iNewComponent == MACRO_COMP_WAIT || iNewComponent == MACRO_COMP_NONE) ? 0 : 1;
 					m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nDuration	= 0;
 
 					int		iCode	= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].m_nCode;
 
-					string		str = (i == MACRO_COMP_WAIT) ?  "---" : "None";
+					string		str = (iNewComponent == MACRO_COMP_WAIT) ?  "---" : "None";
 					if( iCode != 0 &&
-						i != MACRO_COMP_WAIT &&
-						i != MACRO_COMP_NONE )
+						iNewComponent != MACRO_COMP_WAIT &&
+						iNewComponent != MACRO_COMP_NONE )
 					{
-						int	fixCategory = GetFixCategory( i );
+						int	fixCategory = GetFixCategory( iNewComponent );
 						string[]	KeyCode;
 						m_IRCodeMgr.GetKeyStrings( fixCategory, out KeyCode );
 						// The code is 1-based, so iCode 1 maps to KeyCode[0]. It was set to 1 just
@@ -1864,9 +1857,9 @@ namespace Deimos
 						str	= KeyCode[iCode - 1];
 
 					}
-					m_LVITM.SubItems[2].Text
+					m_LVITM.SubItems[(int)ParamMacro.Code + 1].Text
 						= str;
-					m_LVITM.SubItems[3].Text
+					m_LVITM.SubItems[(int)ParamMacro.Duration + 1].Text
 						= m_MacroData[m_iInputNumber].m_List[m_TablePosition.Row].ToDurationString();
 
 				}

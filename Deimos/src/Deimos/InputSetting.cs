@@ -61,7 +61,7 @@ namespace Deimos
 		private AVSyncTBar m_TrackBarAVSync;
 		private bool m_bAvSyncShowed;
 		private int m_iSourceListDataRow;                   // AVSync編集中のデータテーブルインデックス
-		private int m_index;
+		private int m_iAVSyncRow;
 		private Point m_MousePos;
 
 		/// <summary>
@@ -1179,12 +1179,12 @@ namespace Deimos
 			// Each entry is an index into m_ListTbl, and its position in this list is the ListView
 			// row. IFDataOfRow and RowOfIFData depend on this order matching the rows created
 			// below.
-			m_arryaInputItem.Add(2);		// BD
-			m_arryaInputItem.Add(3);		// DVD
-			m_arryaInputItem.Add(4);		// SAT/CATV
-			m_arryaInputItem.Add(5);		// TV
-			m_arryaInputItem.Add(0);		// Video1
-			m_arryaInputItem.Add(1);		// Video2
+			m_arryaInputItem.Add((int)InpType.BD);		// BD
+			m_arryaInputItem.Add((int)InpType.DVD);		// DVD
+			m_arryaInputItem.Add((int)InpType.SAT);		// SAT/CATV
+			m_arryaInputItem.Add((int)InpType.TV);		// TV
+			m_arryaInputItem.Add((int)InpType.Video1);		// Video1
+			m_arryaInputItem.Add((int)InpType.Video2);		// Video2
 			// モデルがN21の場合Tape、MDなし
 			if (ModelInfo.GetCode() != enumModelCode.N21)
 			{
@@ -1192,44 +1192,44 @@ namespace Deimos
 				if (ModelInfo.InputIndividual.IsMDTapeMix())
 				{
 					// Tape ⇔ MD設定可能
-					m_arryaInputItem.Add(7);	// MD/Tape =MD
+					m_arryaInputItem.Add((int)InpType.MD_Tape);	// MD/Tape =MD
 				}
 				else
 				{
-					m_arryaInputItem.Add(6);	// Tape
-					m_arryaInputItem.Add(7);	// MD
+					m_arryaInputItem.Add((int)InpType.Tape);	// Tape
+					m_arryaInputItem.Add((int)InpType.MD);	// MD
 				}
 			}
 			// Entries 12 (DMPORT2) and 21 (Tuner) are only added conditionally, or never, so the
 			// row indices are not contiguous with InpType.
-			m_arryaInputItem.Add(8);		// SA-CD/CD
+			m_arryaInputItem.Add((int)InpType.SACD_CD);		// SA-CD/CD
 			if (ModelInfo.InputIndividual.IsTunerEnabled())
 			{
 				m_arryaInputItem.Add((int)InpType.Tuner);	// Tuner
 			}
 			if (ModelInfo.InputIndividual.IsPhonoEnabled())
 			{
-				m_arryaInputItem.Add(9);	// Phono
+				m_arryaInputItem.Add((int)InpType.Phono);	// Phono
 			}
 			if (ModelInfo.InputIndividual.IsMultiInEnabled())
 			{
-				m_arryaInputItem.Add(10);	// MultiIn
+				m_arryaInputItem.Add((int)InpType.MultiIn);	// MultiIn
 			}
-			m_arryaInputItem.Add(11);		// DMPORT1
-			m_arryaInputItem.Add(13);		// HDMI1
-			m_arryaInputItem.Add(14);		// HDMI2
-			m_arryaInputItem.Add(15);		// HDMI3
-			m_arryaInputItem.Add(16);		// HDMI4
+			m_arryaInputItem.Add((int)InpType.DMPORT1);		// DMPORT1
+			m_arryaInputItem.Add((int)InpType.HDMI1);		// HDMI1
+			m_arryaInputItem.Add((int)InpType.HDMI2);		// HDMI2
+			m_arryaInputItem.Add((int)InpType.HDMI3);		// HDMI3
+			m_arryaInputItem.Add((int)InpType.HDMI4);		// HDMI4
 			// HDMI5 and HDMI6 appear only when the model reports exactly six HDMI inputs.
 			if (ModelInfo.InputIndividual.GetHDMICount() == 6)
 			{
-				m_arryaInputItem.Add(17);		// HDMI5
-				m_arryaInputItem.Add(18);		// HDMI6
+				m_arryaInputItem.Add((int)InpType.HDMI5);		// HDMI5
+				m_arryaInputItem.Add((int)InpType.HDMI6);		// HDMI6
 			}
-			m_arryaInputItem.Add(19);       // Server
+			m_arryaInputItem.Add((int)InpType.Server);       // Server
 			if (ModelInfo.InputIndividual.IsRhapsodyEnabled())
 			{
-				m_arryaInputItem.Add(20);   // Rhapsody
+				m_arryaInputItem.Add((int)InpType.Rhapsody);   // Rhapsody
 			}
 			// リストアイテムを設定
 			for (int i = 0; i < m_arryaInputItem.Count; i++)
@@ -1830,7 +1830,7 @@ namespace Deimos
 				if ( !itemData.Equals(m_lvSourceList.Items[row]) )
 					continue;
 				// Functionクリック
-				if ( subItemData.Equals(m_lvSourceList.Items[row].SubItems[0]) )
+				if ( subItemData.Equals(m_lvSourceList.Items[row].SubItems[(int)Param.Function]) )
 				{
 					DestroyAllEditWindow(true);
 					return;
@@ -1904,7 +1904,7 @@ namespace Deimos
 					m_TrackBarAVSync.SetString(m_lvSourceList.Items[row].SubItems[(int)Param.AVSync].Text);
 					m_TrackBarAVSync.Show();
 					m_TrackBarAVSync.LostFocus += new EventHandler(this.m_TrackBarAVSync_LostFocus);
-					m_index = row;
+					m_iAVSyncRow = row;
 					// The row and table index are kept because the LostFocus handler runs later,
 					// after m_TablePosition may have changed.
 					m_iSourceListDataRow = iLvIFIndex;
@@ -1971,7 +1971,7 @@ namespace Deimos
 		{
 			if ( m_TrackBarAVSync.IsOKClicked())
 			{
-				m_lvSourceList.Items[m_index].SubItems[(int)Param.AVSync].Text = m_TrackBarAVSync.GetString();
+				m_lvSourceList.Items[m_iAVSyncRow].SubItems[(int)Param.AVSync].Text = m_TrackBarAVSync.GetString();
 				m_ListTbl[m_iSourceListDataRow].AVSync.String = m_TrackBarAVSync.GetString();
 				// This writes the same text as the line above, through m_TablePosition, which
 				// still points at this cell unless another cell was clicked in the meantime.
@@ -2053,7 +2053,7 @@ namespace Deimos
 			if ( m_TextBoxName == null &&
 				 iLvIFIndex != (int)InpType.Server && iLvIFIndex != (int)InpType.Rhapsody )
 			{
-				string strInput = m_ListTbl[(int)iLvIFIndex].Name;
+				string strInput = m_ListTbl[iLvIFIndex].Name;
 				if (strInput != null)
 				{
 					// Trailing spaces are removed for editing. DestroyAllEditWindow pads the name
@@ -2707,12 +2707,12 @@ namespace Deimos
 			//
 			// 表示行からデータテーブルのインデックスを取得
 			//
-			int iRow = IFDataOfRow(m_TablePosition.Row);
+			int iLvIFIndex = IFDataOfRow(m_TablePosition.Row);
 			// Icon
 			if ( m_PullDownIcon != null )
 			{
 				if ( bUpdateValue == true )
-					m_ListTbl[iRow].Icon.String = m_PullDownIcon.GetString();
+					m_ListTbl[iLvIFIndex].Icon.String = m_PullDownIcon.GetString();
 				m_PullDownIcon.Destroy();
 				m_PullDownIcon = null;
 			}
@@ -2728,19 +2728,19 @@ namespace Deimos
 				{
 					strName += " ";
 				}
-				m_ListTbl[iRow].Name = strName;
+				m_ListTbl[iLvIFIndex].Name = strName;
 				if (strName.Trim().Length == 0)
 				{
 					//
 					// もし、Inputの文字列が空白になったら、InputのFunctionをセットする
 					//
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].funcName;
+						= m_ListTbl[iLvIFIndex].funcName;
 				}
 				else
 				{
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].Name;
+						= m_ListTbl[iLvIFIndex].Name;
 				}
 
 				m_TextBoxName.Destroy();
@@ -2752,7 +2752,7 @@ namespace Deimos
 				// PullDownされた内容取得
 				string strVAssign = m_PullDownVideoAssign.GetString();
 				// HDMI1〜6の場合、Control for HDMIがONならコンポーネントは割り当て不可
-				switch ( iRow )
+				switch ( iLvIFIndex )
 				{
 					case (int)InpType.HDMI1:
 					case (int)InpType.HDMI2:
@@ -2775,10 +2775,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].VAssign.String = strVAssign;
+					m_ListTbl[iLvIFIndex].VAssign.String = strVAssign;
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].VAssign.String;
+						= m_ListTbl[iLvIFIndex].VAssign.String;
 				}
 				m_PullDownVideoAssign.Destroy();
 				m_PullDownVideoAssign = null;
@@ -2789,14 +2789,14 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].AAssign.String = m_PullDownAudioAssign.GetString();
+					m_ListTbl[iLvIFIndex].AAssign.String = m_PullDownAudioAssign.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].AAssign.String;
+						= m_ListTbl[iLvIFIndex].AAssign.String;
 				}
 				// The greying follows the stored assignment, so a value that was not saved does not
 				// change it.
-				if ( m_ListTbl[iRow].AAssign.String == "Analog"
+				if ( m_ListTbl[iLvIFIndex].AAssign.String == "Analog"
 					 || m_lvSourceList.Items[m_TablePosition.Row].SubItems[(int)Param.DPriority].Text == "N/A" )
 				{
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[(int)Param.DPriority].ForeColor = SystemColors.ControlDark;
@@ -2819,10 +2819,10 @@ namespace Deimos
 					if ( strText != null )
 					{
 						// PullDownされた内容をもとに、設定の更新
-						m_ListTbl[iRow].SField.String = strText;
+						m_ListTbl[iLvIFIndex].SField.String = strText;
 						// 同時に表示値にも反映
 						m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-							= m_ListTbl[iRow].SField.String;
+							= m_ListTbl[iLvIFIndex].SField.String;
 					}
 				}
 				m_PullDownSoundField.Destroy();
@@ -2834,10 +2834,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].AVSync.String = m_PullDownAVSync.GetString();
+					m_ListTbl[iLvIFIndex].AVSync.String = m_PullDownAVSync.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].AVSync.String;
+						= m_ListTbl[iLvIFIndex].AVSync.String;
 				}
 				m_PullDownAVSync.Destroy();
 				m_PullDownAVSync = null;
@@ -2848,10 +2848,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].DPriority.String = m_PullDownDPriority.GetString();
+					m_ListTbl[iLvIFIndex].DPriority.String = m_PullDownDPriority.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].DPriority.String;
+						= m_ListTbl[iLvIFIndex].DPriority.String;
 				}
 				m_PullDownDPriority.Destroy();
 				m_PullDownDPriority = null;
@@ -2862,10 +2862,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].SWLevel.String = m_PullDownSWLevel.GetString();
+					m_ListTbl[iLvIFIndex].SWLevel.String = m_PullDownSWLevel.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].SWLevel.String;
+						= m_ListTbl[iLvIFIndex].SWLevel.String;
 				}
 				m_PullDownSWLevel.Destroy();
 				m_PullDownSWLevel = null;
@@ -2876,10 +2876,10 @@ namespace Deimos
 				if ( bUpdateValue == true )
 				{
 					// PullDownされた内容をもとに、設定の更新
-					m_ListTbl[iRow].SWLPF.String = m_PullDownSWLPF.GetString();
+					m_ListTbl[iLvIFIndex].SWLPF.String = m_PullDownSWLPF.GetString();
 					// 同時に表示値にも反映
 					m_lvSourceList.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum].Text
-						= m_ListTbl[iRow].SWLPF.String;
+						= m_ListTbl[iLvIFIndex].SWLPF.String;
 				}
 				m_PullDownSWLPF.Destroy();
 				m_PullDownSWLPF = null;
@@ -2898,7 +2898,7 @@ namespace Deimos
 			// 各項目に設定したフォントをセットする
 			e.Item.SubItems[(int)Param.Function].Font = IndivFont;
 			// Columns 2 to 7 get the shared font. SW Level and SW LPF (8, 9) keep the list's font.
-			for ( int i = 2; i < 8; i++ )
+			for ( int i = (int)Param.Name; i < (int)Param.SWLevel; i++ )
 			{
 				e.Item.SubItems[i].Font = IndivFont;
 			}
