@@ -671,9 +671,7 @@ namespace Deimos
         {
             if (m_PullDownMode == null)
             {
-                string[] list;
-                string[] buffer = {"MONO", "STEREO"};
-                list = buffer;
+                string[] list = {"MONO", "STEREO"};
                 m_PullDownMode = new PullDownEdit(m_listViewTnr, m_LVSBITM, list);
 
                 m_PullDownMode.Choiced += new System.EventHandler(m_PullDown_Choiced);
