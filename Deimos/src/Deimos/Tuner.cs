@@ -357,8 +357,7 @@ namespace Deimos
                 // Index 0 displays as 530 kHz, so presets reset by SetDafaultData show the lowest
                 // frequency.
                 int iValue = (nValue * 10) + 530;
-                string String = iValue.ToString();
-                return String + "kHz";
+                return iValue.ToString() + "kHz";
             }
 
             public void Set9KFreq(decimal dData)
@@ -372,8 +371,7 @@ namespace Deimos
             public string To9KFreqString()
             {
                 int iValue = (nValue * 9) + 531;
-                string String = iValue.ToString();
-                return String + "kHz";
+                return iValue.ToString() + "kHz";
             }
         }
 
