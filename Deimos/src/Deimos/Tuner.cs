@@ -262,7 +262,7 @@ namespace Deimos
             for (int i = 0; i < NUM_OF_FM_CHANNEL; i++)
             {
                 m_listViewFM.Items[i].SubItems[(int)FMColumn.Name].Text = m_FMData[i].Name.ToString(i);
-                m_listViewFM.Items[i].SubItems[(int)FMColumn.Frequency].Text = m_FMData[i].FMFreq.ToFreqString((decimal)ModelInfo.Tuner.GetFMStep());
+                m_listViewFM.Items[i].SubItems[(int)FMColumn.Frequency].Text = m_FMData[i].FMFreq.ToFreqString(ModelInfo.Tuner.GetFMStep());
                 m_listViewFM.Items[i].SubItems[(int)FMColumn.FMMode].Text = m_FMData[i].fmMode.String;
                 m_listViewFM.Items[i].SubItems[(int)FMColumn.SoundField].Text = m_FMData[i].SoundField.String;
             }
@@ -319,7 +319,7 @@ namespace Deimos
             {
                 // This is the inverse of SetFreq: 10 * 50 / 1000 + 87.5 = 88.00. A 100 kHz step is
                 // shown with one decimal and any other step with two.
-                double freq = ((double)nValue * (double)dStep / 1000) + 87.5;
+                double freq = (nValue * (double)dStep / 1000) + 87.5;
                 if (dStep == 100M)
                     return (freq).ToString("F1") + "MHz";
                 
@@ -751,8 +751,8 @@ namespace Deimos
                 {
                     if (m_listViewTnr == m_listViewFM)
                     {
-                        m_FMData[m_TablePosition.Row].FMFreq.SetFreq(m_UpDownFreq.GetValue(), (decimal)ModelInfo.Tuner.GetFMStep());
-                        m_listViewFM.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum + 1].Text = m_FMData[m_TablePosition.Row].FMFreq.ToFreqString((decimal)ModelInfo.Tuner.GetFMStep());
+                        m_FMData[m_TablePosition.Row].FMFreq.SetFreq(m_UpDownFreq.GetValue(), ModelInfo.Tuner.GetFMStep());
+                        m_listViewFM.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum + 1].Text = m_FMData[m_TablePosition.Row].FMFreq.ToFreqString(ModelInfo.Tuner.GetFMStep());
                     }
                     else
                     {
