@@ -604,12 +604,12 @@ namespace Deimos
         void m_TextBoxName_TextChanged(object sender, EventArgs e)
         {
             bInTextChanged = true;
-            string sample = ((TextBox)sender).Text;
+            string strName = ((TextBox)sender).Text;
             // The caret is removed as it is typed, after the user has been warned.
-            if (sample.Contains("^"))
+            if (strName.Contains("^"))
             {
                 MessageBox.Show(Resources.CantContain, "Tuner Settings");
-                ((TextBox)sender).Text = sample.Replace("^", "");
+                ((TextBox)sender).Text = strName.Replace("^", "");
             }
             bInTextChanged = false;
         }
