@@ -819,7 +819,7 @@ namespace Deimos
                 else
                 {
                     // Re-checking the previous button raises CheckedChanged again. The cleared
-                    // flag makes that nested call skip the prompt, and line 771 re-enables it.
+                    // flag makes that nested call skip the prompt, and the method's last line re-enables it.
                     m_bFreqStepChanged = false;
                     if (m_bFreqStep10K == true)
                     {
