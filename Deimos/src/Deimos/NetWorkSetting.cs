@@ -627,7 +627,7 @@ namespace Deimos
 
                 m_ProxyServer.Integer = (OffOn.eValue)m_pNetworkSetting.m_nProxyServer;
                 m_strProxyAddress = m_pNetworkSetting.m_strProxyAddress;
-                m_iProxyPort = (int)m_pNetworkSetting.m_nProxyPort;
+                m_iProxyPort = m_pNetworkSetting.m_nProxyPort;
                 m_AutoPermission.Integer = (OffOn.eValue)m_pNetworkSetting.m_nAutoPermission;
             }
             catch
@@ -707,7 +707,7 @@ namespace Deimos
 
                 m_pNetworkSetting.m_nProxyServer = (int)m_ProxyServer.Integer;
                 m_pNetworkSetting.m_strProxyAddress = m_strProxyAddress;
-                m_pNetworkSetting.m_nProxyPort = (int)m_iProxyPort;
+                m_pNetworkSetting.m_nProxyPort = m_iProxyPort;
                 m_pNetworkSetting.m_nAutoPermission = (int)m_AutoPermission.Integer;
 
                 m_iStrDataIF.PutNetworkSettings(ref m_pNetworkSetting, iToIPSTR);
@@ -1124,7 +1124,7 @@ namespace Deimos
                     // byte is kept. For example, old 0x0164 with "192" gives 0x64 + (192 << 8) =
                     // 0xC064. Non-numeric or negative text throws in UInt16.Parse; the old value
                     // is kept and the boxes are redrawn from the stored fields.
-                    iNewAddress = (iOldAddress & 0x00FF) + ((ushort)(System.UInt16.Parse(strData)) << 8);
+                    iNewAddress = (iOldAddress & 0x00FF) + (System.UInt16.Parse(strData) << 8);
                 }
             }
             catch
