@@ -404,8 +404,7 @@ namespace Deimos
                 {
                     if (iSelStart == -1)
                         iSelStart = i;
-                    string strReplace = strData[i].ToString();
-                    strData = strData.Replace(strReplace, "");
+                    strData = strData.Replace(strData[i].ToString(), "");
                 }
                 else
                 {
@@ -743,7 +742,6 @@ namespace Deimos
         {
             int iDataSize; 
             string strWork;
-            string strReturn;
 
             //MACアドレス文字列に変換
             strWork = iData.ToString("X");
@@ -760,9 +758,7 @@ namespace Deimos
             // The colon goes before the last two hex digits, so each 16-bit value yields two
             // octets. For example, 0x0013 gives "00:13", and three such parts joined by ':' give
             // the six-octet MAC string.
-            strReturn = strWork.Insert(strWork.Length - 2, ":");
-
-            return strReturn;
+            return strWork.Insert(strWork.Length - 2, ":");
         }
 
         //********************************************************************//
