@@ -900,11 +900,11 @@ namespace Deimos
 
             m_IPSetup.String = ((ComboBox)sender).Text;
             Color color;
-            bool bFalg;
+            bool bEnabled;
             if (m_IPSetup.Integer == IPSetup.eValue.Auto)
             {
                 color = System.Drawing.Color.Empty;
-                bFalg = false;
+                bEnabled = false;
             }
             else
             {
@@ -920,7 +920,7 @@ namespace Deimos
                     return;
                 }
                 color = System.Drawing.Color.White;
-                bFalg = true;
+                bEnabled = true;
 
                 // While values are being loaded from the device, DisplayData sets the combo and
                 // this handler runs. The loaded addresses must not be overwritten with minimums in
@@ -937,19 +937,19 @@ namespace Deimos
             this.m_textBoxNetDNSMain.BackColor = color;
             this.m_textBoxNetSecDNSMain.BackColor = color;
 
-            this.m_textBoxNetIPAddMain.Enabled = bFalg;
-            this.m_textBoxNetSubnetMaskMain.Enabled = bFalg;
-            this.m_textBoxNetGateWayMain.Enabled = bFalg;
-            this.m_textBoxNetDNSMain.Enabled = bFalg;
-            this.m_textBoxNetSecDNSMain.Enabled = bFalg;
+            this.m_textBoxNetIPAddMain.Enabled = bEnabled;
+            this.m_textBoxNetSubnetMaskMain.Enabled = bEnabled;
+            this.m_textBoxNetGateWayMain.Enabled = bEnabled;
+            this.m_textBoxNetDNSMain.Enabled = bEnabled;
+            this.m_textBoxNetSecDNSMain.Enabled = bEnabled;
 
             for (int i = 0; i < 4; i++)
             {
-                m_textBoxNetIPAd[i].Enabled = bFalg;
-                m_textBoxNetSubnet[i].Enabled = bFalg;
-                m_textBoxNetGateway[i].Enabled = bFalg;
-                m_textBoxNetDNS[i].Enabled = bFalg;
-                m_textBoxNetSecDNS[i].Enabled = bFalg;
+                m_textBoxNetIPAd[i].Enabled = bEnabled;
+                m_textBoxNetSubnet[i].Enabled = bEnabled;
+                m_textBoxNetGateway[i].Enabled = bEnabled;
+                m_textBoxNetDNS[i].Enabled = bEnabled;
+                m_textBoxNetSecDNS[i].Enabled = bEnabled;
 
                 //ＩＰアドレス４バイト分
                 m_textBoxNetIPAd[i].BackColor = color;
