@@ -491,9 +491,9 @@ namespace Deimos
                 {
                     // The Tag holds the index into m_Controller, because empty slots are skipped
                     // when the list is filled and row numbers do not match slot numbers.
-                    int iObj = (int)e.Item.Tag;
+                    int iSlot = (int)e.Item.Tag;
 
-                    m_Controller[iObj].Connect.Integer = (e.Item.Checked ? Connection.eValue.Prtmit : Connection.eValue.Deny);
+                    m_Controller[iSlot].Connect.Integer = (e.Item.Checked ? Connection.eValue.Prtmit : Connection.eValue.Deny);
 
                     ParamUpdated(true);
                 }
