@@ -1336,8 +1336,8 @@ namespace Deimos
             {
                 // Takes the current second octet, the low byte of the upper half. "169" typed into
                 // the first octet is rejected when that octet is already 254.
-                int iIPAddressLower = iOldAddress & 0x00FF;
-                if (((TextBox)sender).Text == "169" && iIPAddressLower == 254)
+                int iSecondOctet = iOldAddress & 0x00FF;
+                if (((TextBox)sender).Text == "169" && iSecondOctet == 254)
                 {
                     ShowMessage169_254(sender);
                     return false;
@@ -1352,8 +1352,8 @@ namespace Deimos
             {
                 // Takes the current first octet, the high byte of the upper half. "254" typed into
                 // the second octet is rejected when the first is 169.
-                int iIPAddressUpper = iOldAddress >> 8;
-                if (iIPAddressUpper == 169 && ((TextBox)sender).Text == "254")
+                int iFirstOctet = iOldAddress >> 8;
+                if (iFirstOctet == 169 && ((TextBox)sender).Text == "254")
                 {
                     ShowMessage169_254(sender);
                     return false;
