@@ -221,7 +221,7 @@ namespace Deimos
 				//TunerAbailable情報
 				if(iFromIPSTR == 1)
 				{
-					((IIPSTRSettings)m_iStrDataIF).GetSRTunerAvailableStatus(out m_pSRTunerAbailable, iFromIPSTR);
+					m_iStrDataIF.GetSRTunerAvailableStatus(out m_pSRTunerAbailable, iFromIPSTR);
 
 					//Availableフラグ 獲得
 					m_iSIRIUSAvailableFlag = m_pSRTunerAbailable.m_nSR_Available_Flag;
@@ -253,7 +253,7 @@ namespace Deimos
 					}
 				}//iFromIPSTR == 1	
 
-				((IIPSTRSettings)m_iStrDataIF).GetSRTunerPresetSettings(
+				m_iStrDataIF.GetSRTunerPresetSettings(
 					out	m_pSRTunerPreset, 
 					iFromIPSTR);
 					
@@ -295,7 +295,7 @@ namespace Deimos
 				//前もってGetしていないとParameterがnullになってしまうので
 				if(m_pSRTunerPreset.m_SR == null)
 				{
-					((IIPSTRSettings)m_iStrDataIF).GetSRTunerPresetSettings(	
+					m_iStrDataIF.GetSRTunerPresetSettings(	
 						out m_pSRTunerPreset, 
 						iToIPSTR);
 				}
@@ -310,7 +310,7 @@ namespace Deimos
 				}
 			
 				//Sirius Control Settingを書き出す
-				((IIPSTRSettings)m_iStrDataIF).PutSRTunerPresetSettings(
+				m_iStrDataIF.PutSRTunerPresetSettings(
 					ref	m_pSRTunerPreset, 
 					iToIPSTR);
 			}//tryブロック
