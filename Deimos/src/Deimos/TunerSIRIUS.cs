@@ -579,16 +579,16 @@ namespace Deimos
 
 			//availableな値のみ使用している・・確認
 			for(int i=0; i<NUM_OF_PRESET; i++){
-				int chk = m_SIRIUSList[i].nCHnum;
+				int iChNum = m_SIRIUSList[i].nCHnum;
 
 				//Noneの場合はOK
-				if(chk != 0){
+				if(iChNum != 0){
 					int j;
 					for(j=0; j < m_AvailableCHList.Count; j++)
 					{
 						// The list holds boxed ints, so Equals against the int value compares by
 						// value.
-						if(m_AvailableCHList[j].Equals(chk))
+						if(m_AvailableCHList[j].Equals(iChNum))
 						{
 							break;
 						}
