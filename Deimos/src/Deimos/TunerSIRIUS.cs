@@ -523,14 +523,14 @@ namespace Deimos
 				if(bUpdateValue){
 
 					//掴ませた文字列データが保証されていないので・・・
-					string tmpString = m_PullDownSoundField.GetString();
+					string strSoundField = m_PullDownSoundField.GetString();
 					// Stays null until a menu item is clicked, so closing the menu without a pick
 					// keeps the old sound field.
-					if(tmpString != null)
+					if(strSoundField != null)
 					{
 
 						//IPSTRDataとの接続
-						m_SIRIUSList[m_TablePosition.Row].SoundField.String = tmpString;
+						m_SIRIUSList[m_TablePosition.Row].SoundField.String = strSoundField;
 
 						//新ウィンドウでなくサブアイテムを強制再描画
 						m_listViewTnrSIRIUS.Items[m_TablePosition.Row].SubItems[(int)Columns.SOUNDFIELD].Text 
