@@ -563,7 +563,7 @@ namespace Deimos
             networkControl.textBoxNetSecDNS2 = this.textBoxNetSecDNS2;
             networkControl.textBoxNetSecDNS3 = this.textBoxNetSecDNS3;
             networkControl.textBoxNetSecDNS4 = this.textBoxNetSecDNS4;
-            networkControl.textBoxMACAddress = this.labelNetMACAddress;
+            networkControl.labelNetMACAddress = this.labelNetMACAddress;
             networkControl.comboBoxNetProxyOnOff = this.comboBoxNetProxyOnOff;
             networkControl.textBoxNetProxyAddress = this.textBoxNetProxyAddress;
             networkControl.textBoxNetProxyPort = this.textBoxNetProxyPort;

@@ -321,7 +321,7 @@ namespace Deimos
             labelNetSecDot[2] = NetWorkCtl.labelNetSecDot3;
 
             //MACアドレス
-            this.m_labelMACAddress = NetWorkCtl.textBoxMACAddress;
+            this.m_labelMACAddress = NetWorkCtl.labelNetMACAddress;
             //プロキシ
             this.m_comboBoxNetProxy = NetWorkCtl.comboBoxNetProxyOnOff;
             this.m_textBoxNetProxyAddress = NetWorkCtl.textBoxNetProxyAddress;

@@ -37,10 +37,7 @@ namespace Deimos
 		public TextBox		textBoxNetSecDNS2;
 		public TextBox		textBoxNetSecDNS3;
 		public TextBox		textBoxNetSecDNS4;
-		/// <summary>
-		/// Declared as a Label despite the textBox prefix, so it only displays the address.
-		/// </summary>
-		public Label		textBoxMACAddress;
+		public Label		labelNetMACAddress;
 		public ComboBox		comboBoxNetProxyOnOff;
 		public TextBox		textBoxNetProxyAddress;
 		public TextBox		textBoxNetProxyPort;
