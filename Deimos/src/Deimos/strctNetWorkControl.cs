@@ -4,9 +4,8 @@ using IPSTRDataIFLib;
 namespace Deimos
 {
 	/// <summary>
-	/// Named for network controls though the file is PlayMainControl.cs. Each address appears both
-	/// as a whole text box and as four octet boxes with dot labels between them, and both forms
-	/// must be kept in step.
+	/// Each address appears both as a whole text box and as four octet boxes with dot labels
+	/// between them, and both forms must be kept in step.
 	/// </summary>
 	public struct strctNetWorkControl
 	{
