@@ -321,7 +321,7 @@ namespace Deimos
             labelNetSecDot[2] = NetWorkCtl.labelNetSecDot3;
 
             //MACアドレス
-            this.m_labelMACAddress = NetWorkCtl.textBoxMACAddress;
+            this.m_labelMACAddress = NetWorkCtl.labelNetMACAddress;
             //プロキシ
             this.m_comboBoxNetProxy = NetWorkCtl.comboBoxNetProxyOnOff;
             this.m_textBoxNetProxyAddress = NetWorkCtl.textBoxNetProxyAddress;
@@ -404,8 +404,7 @@ namespace Deimos
                 {
                     if (iSelStart == -1)
                         iSelStart = i;
-                    string strReplace = strData[i].ToString();
-                    strData = strData.Replace(strReplace, "");
+                    strData = strData.Replace(strData[i].ToString(), "");
                 }
                 else
                 {
@@ -492,9 +491,9 @@ namespace Deimos
                 {
                     // The Tag holds the index into m_Controller, because empty slots are skipped
                     // when the list is filled and row numbers do not match slot numbers.
-                    int iObj = (int)e.Item.Tag;
+                    int iSlot = (int)e.Item.Tag;
 
-                    m_Controller[iObj].Connect.Integer = (e.Item.Checked ? Connection.eValue.Prtmit : Connection.eValue.Deny);
+                    m_Controller[iSlot].Connect.Integer = (e.Item.Checked ? Connection.eValue.Prtmit : Connection.eValue.Deny);
 
                     ParamUpdated(true);
                 }
@@ -627,7 +626,7 @@ namespace Deimos
 
                 m_ProxyServer.Integer = (OffOn.eValue)m_pNetworkSetting.m_nProxyServer;
                 m_strProxyAddress = m_pNetworkSetting.m_strProxyAddress;
-                m_iProxyPort = (int)m_pNetworkSetting.m_nProxyPort;
+                m_iProxyPort = m_pNetworkSetting.m_nProxyPort;
                 m_AutoPermission.Integer = (OffOn.eValue)m_pNetworkSetting.m_nAutoPermission;
             }
             catch
@@ -707,7 +706,7 @@ namespace Deimos
 
                 m_pNetworkSetting.m_nProxyServer = (int)m_ProxyServer.Integer;
                 m_pNetworkSetting.m_strProxyAddress = m_strProxyAddress;
-                m_pNetworkSetting.m_nProxyPort = (int)m_iProxyPort;
+                m_pNetworkSetting.m_nProxyPort = m_iProxyPort;
                 m_pNetworkSetting.m_nAutoPermission = (int)m_AutoPermission.Integer;
 
                 m_iStrDataIF.PutNetworkSettings(ref m_pNetworkSetting, iToIPSTR);
@@ -743,7 +742,6 @@ namespace Deimos
         {
             int iDataSize; 
             string strWork;
-            string strReturn;
 
             //MACアドレス文字列に変換
             strWork = iData.ToString("X");
@@ -760,9 +758,7 @@ namespace Deimos
             // The colon goes before the last two hex digits, so each 16-bit value yields two
             // octets. For example, 0x0013 gives "00:13", and three such parts joined by ':' give
             // the six-octet MAC string.
-            strReturn = strWork.Insert(strWork.Length - 2, ":");
-
-            return strReturn;
+            return strWork.Insert(strWork.Length - 2, ":");
         }
 
         //********************************************************************//
@@ -904,11 +900,11 @@ namespace Deimos
 
             m_IPSetup.String = ((ComboBox)sender).Text;
             Color color;
-            bool bFalg;
+            bool bEnabled;
             if (m_IPSetup.Integer == IPSetup.eValue.Auto)
             {
                 color = System.Drawing.Color.Empty;
-                bFalg = false;
+                bEnabled = false;
             }
             else
             {
@@ -924,7 +920,7 @@ namespace Deimos
                     return;
                 }
                 color = System.Drawing.Color.White;
-                bFalg = true;
+                bEnabled = true;
 
                 // While values are being loaded from the device, DisplayData sets the combo and
                 // this handler runs. The loaded addresses must not be overwritten with minimums in
@@ -941,19 +937,19 @@ namespace Deimos
             this.m_textBoxNetDNSMain.BackColor = color;
             this.m_textBoxNetSecDNSMain.BackColor = color;
 
-            this.m_textBoxNetIPAddMain.Enabled = bFalg;
-            this.m_textBoxNetSubnetMaskMain.Enabled = bFalg;
-            this.m_textBoxNetGateWayMain.Enabled = bFalg;
-            this.m_textBoxNetDNSMain.Enabled = bFalg;
-            this.m_textBoxNetSecDNSMain.Enabled = bFalg;
+            this.m_textBoxNetIPAddMain.Enabled = bEnabled;
+            this.m_textBoxNetSubnetMaskMain.Enabled = bEnabled;
+            this.m_textBoxNetGateWayMain.Enabled = bEnabled;
+            this.m_textBoxNetDNSMain.Enabled = bEnabled;
+            this.m_textBoxNetSecDNSMain.Enabled = bEnabled;
 
             for (int i = 0; i < 4; i++)
             {
-                m_textBoxNetIPAd[i].Enabled = bFalg;
-                m_textBoxNetSubnet[i].Enabled = bFalg;
-                m_textBoxNetGateway[i].Enabled = bFalg;
-                m_textBoxNetDNS[i].Enabled = bFalg;
-                m_textBoxNetSecDNS[i].Enabled = bFalg;
+                m_textBoxNetIPAd[i].Enabled = bEnabled;
+                m_textBoxNetSubnet[i].Enabled = bEnabled;
+                m_textBoxNetGateway[i].Enabled = bEnabled;
+                m_textBoxNetDNS[i].Enabled = bEnabled;
+                m_textBoxNetSecDNS[i].Enabled = bEnabled;
 
                 //ＩＰアドレス４バイト分
                 m_textBoxNetIPAd[i].BackColor = color;
@@ -1124,7 +1120,7 @@ namespace Deimos
                     // byte is kept. For example, old 0x0164 with "192" gives 0x64 + (192 << 8) =
                     // 0xC064. Non-numeric or negative text throws in UInt16.Parse; the old value
                     // is kept and the boxes are redrawn from the stored fields.
-                    iNewAddress = (iOldAddress & 0x00FF) + ((ushort)(System.UInt16.Parse(strData)) << 8);
+                    iNewAddress = (iOldAddress & 0x00FF) + (System.UInt16.Parse(strData) << 8);
                 }
             }
             catch
@@ -1340,8 +1336,8 @@ namespace Deimos
             {
                 // Takes the current second octet, the low byte of the upper half. "169" typed into
                 // the first octet is rejected when that octet is already 254.
-                int iIPAddressLower = iOldAddress & 0x00FF;
-                if (((TextBox)sender).Text == "169" && iIPAddressLower == 254)
+                int iSecondOctet = iOldAddress & 0x00FF;
+                if (((TextBox)sender).Text == "169" && iSecondOctet == 254)
                 {
                     ShowMessage169_254(sender);
                     return false;
@@ -1356,8 +1352,8 @@ namespace Deimos
             {
                 // Takes the current first octet, the high byte of the upper half. "254" typed into
                 // the second octet is rejected when the first is 169.
-                int iIPAddressUpper = iOldAddress >> 8;
-                if (iIPAddressUpper == 169 && ((TextBox)sender).Text == "254")
+                int iFirstOctet = iOldAddress >> 8;
+                if (iFirstOctet == 169 && ((TextBox)sender).Text == "254")
                 {
                     ShowMessage169_254(sender);
                     return false;

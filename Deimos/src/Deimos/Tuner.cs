@@ -262,7 +262,7 @@ namespace Deimos
             for (int i = 0; i < NUM_OF_FM_CHANNEL; i++)
             {
                 m_listViewFM.Items[i].SubItems[(int)FMColumn.Name].Text = m_FMData[i].Name.ToString(i);
-                m_listViewFM.Items[i].SubItems[(int)FMColumn.Frequency].Text = m_FMData[i].FMFreq.ToFreqString((decimal)ModelInfo.Tuner.GetFMStep());
+                m_listViewFM.Items[i].SubItems[(int)FMColumn.Frequency].Text = m_FMData[i].FMFreq.ToFreqString(ModelInfo.Tuner.GetFMStep());
                 m_listViewFM.Items[i].SubItems[(int)FMColumn.FMMode].Text = m_FMData[i].fmMode.String;
                 m_listViewFM.Items[i].SubItems[(int)FMColumn.SoundField].Text = m_FMData[i].SoundField.String;
             }
@@ -319,7 +319,7 @@ namespace Deimos
             {
                 // This is the inverse of SetFreq: 10 * 50 / 1000 + 87.5 = 88.00. A 100 kHz step is
                 // shown with one decimal and any other step with two.
-                double freq = ((double)nValue * (double)dStep / 1000) + 87.5;
+                double freq = (nValue * (double)dStep / 1000) + 87.5;
                 if (dStep == 100M)
                     return (freq).ToString("F1") + "MHz";
                 
@@ -357,8 +357,7 @@ namespace Deimos
                 // Index 0 displays as 530 kHz, so presets reset by SetDafaultData show the lowest
                 // frequency.
                 int iValue = (nValue * 10) + 530;
-                string String = iValue.ToString();
-                return String + "kHz";
+                return iValue.ToString() + "kHz";
             }
 
             public void Set9KFreq(decimal dData)
@@ -372,8 +371,7 @@ namespace Deimos
             public string To9KFreqString()
             {
                 int iValue = (nValue * 9) + 531;
-                string String = iValue.ToString();
-                return String + "kHz";
+                return iValue.ToString() + "kHz";
             }
         }
 
@@ -606,12 +604,12 @@ namespace Deimos
         void m_TextBoxName_TextChanged(object sender, EventArgs e)
         {
             bInTextChanged = true;
-            string sample = ((TextBox)sender).Text;
+            string strName = ((TextBox)sender).Text;
             // The caret is removed as it is typed, after the user has been warned.
-            if (sample.Contains("^"))
+            if (strName.Contains("^"))
             {
                 MessageBox.Show(Resources.CantContain, "Tuner Settings");
-                ((TextBox)sender).Text = sample.Replace("^", "");
+                ((TextBox)sender).Text = strName.Replace("^", "");
             }
             bInTextChanged = false;
         }
@@ -671,9 +669,7 @@ namespace Deimos
         {
             if (m_PullDownMode == null)
             {
-                string[] list;
-                string[] buffer = {"MONO", "STEREO"};
-                list = buffer;
+                string[] list = {"MONO", "STEREO"};
                 m_PullDownMode = new PullDownEdit(m_listViewTnr, m_LVSBITM, list);
 
                 m_PullDownMode.Choiced += new System.EventHandler(m_PullDown_Choiced);
@@ -755,8 +751,8 @@ namespace Deimos
                 {
                     if (m_listViewTnr == m_listViewFM)
                     {
-                        m_FMData[m_TablePosition.Row].FMFreq.SetFreq(m_UpDownFreq.GetValue(), (decimal)ModelInfo.Tuner.GetFMStep());
-                        m_listViewFM.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum + 1].Text = m_FMData[m_TablePosition.Row].FMFreq.ToFreqString((decimal)ModelInfo.Tuner.GetFMStep());
+                        m_FMData[m_TablePosition.Row].FMFreq.SetFreq(m_UpDownFreq.GetValue(), ModelInfo.Tuner.GetFMStep());
+                        m_listViewFM.Items[m_TablePosition.Row].SubItems[m_TablePosition.Colum + 1].Text = m_FMData[m_TablePosition.Row].FMFreq.ToFreqString(ModelInfo.Tuner.GetFMStep());
                     }
                     else
                     {
@@ -823,7 +819,7 @@ namespace Deimos
                 else
                 {
                     // Re-checking the previous button raises CheckedChanged again. The cleared
-                    // flag makes that nested call skip the prompt, and line 771 re-enables it.
+                    // flag makes that nested call skip the prompt, and the method's last line re-enables it.
                     m_bFreqStepChanged = false;
                     if (m_bFreqStep10K == true)
                     {

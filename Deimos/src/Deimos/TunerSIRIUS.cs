@@ -221,7 +221,7 @@ namespace Deimos
 				//TunerAbailable情報
 				if(iFromIPSTR == 1)
 				{
-					((IIPSTRSettings)m_iStrDataIF).GetSRTunerAvailableStatus(out m_pSRTunerAbailable, iFromIPSTR);
+					m_iStrDataIF.GetSRTunerAvailableStatus(out m_pSRTunerAbailable, iFromIPSTR);
 
 					//Availableフラグ 獲得
 					m_iSIRIUSAvailableFlag = m_pSRTunerAbailable.m_nSR_Available_Flag;
@@ -253,7 +253,7 @@ namespace Deimos
 					}
 				}//iFromIPSTR == 1	
 
-				((IIPSTRSettings)m_iStrDataIF).GetSRTunerPresetSettings(
+				m_iStrDataIF.GetSRTunerPresetSettings(
 					out	m_pSRTunerPreset, 
 					iFromIPSTR);
 					
@@ -295,7 +295,7 @@ namespace Deimos
 				//前もってGetしていないとParameterがnullになってしまうので
 				if(m_pSRTunerPreset.m_SR == null)
 				{
-					((IIPSTRSettings)m_iStrDataIF).GetSRTunerPresetSettings(	
+					m_iStrDataIF.GetSRTunerPresetSettings(	
 						out m_pSRTunerPreset, 
 						iToIPSTR);
 				}
@@ -310,7 +310,7 @@ namespace Deimos
 				}
 			
 				//Sirius Control Settingを書き出す
-				((IIPSTRSettings)m_iStrDataIF).PutSRTunerPresetSettings(
+				m_iStrDataIF.PutSRTunerPresetSettings(
 					ref	m_pSRTunerPreset, 
 					iToIPSTR);
 			}//tryブロック
@@ -523,14 +523,14 @@ namespace Deimos
 				if(bUpdateValue){
 
 					//掴ませた文字列データが保証されていないので・・・
-					string tmpString = m_PullDownSoundField.GetString();
+					string strSoundField = m_PullDownSoundField.GetString();
 					// Stays null until a menu item is clicked, so closing the menu without a pick
 					// keeps the old sound field.
-					if(tmpString != null)
+					if(strSoundField != null)
 					{
 
 						//IPSTRDataとの接続
-						m_SIRIUSList[m_TablePosition.Row].SoundField.String = tmpString;
+						m_SIRIUSList[m_TablePosition.Row].SoundField.String = strSoundField;
 
 						//新ウィンドウでなくサブアイテムを強制再描画
 						m_listViewTnrSIRIUS.Items[m_TablePosition.Row].SubItems[(int)Columns.SOUNDFIELD].Text 
@@ -579,16 +579,16 @@ namespace Deimos
 
 			//availableな値のみ使用している・・確認
 			for(int i=0; i<NUM_OF_PRESET; i++){
-				int chk = m_SIRIUSList[i].nCHnum;
+				int iChNum = m_SIRIUSList[i].nCHnum;
 
 				//Noneの場合はOK
-				if(chk != 0){
+				if(iChNum != 0){
 					int j;
 					for(j=0; j < m_AvailableCHList.Count; j++)
 					{
 						// The list holds boxed ints, so Equals against the int value compares by
 						// value.
-						if(m_AvailableCHList[j].Equals(chk))
+						if(m_AvailableCHList[j].Equals(iChNum))
 						{
 							break;
 						}

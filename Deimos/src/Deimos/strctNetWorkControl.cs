@@ -4,9 +4,8 @@ using IPSTRDataIFLib;
 namespace Deimos
 {
 	/// <summary>
-	/// Named for network controls though the file is PlayMainControl.cs. Each address appears both
-	/// as a whole text box and as four octet boxes with dot labels between them, and both forms
-	/// must be kept in step.
+	/// Each address appears both as a whole text box and as four octet boxes with dot labels
+	/// between them, and both forms must be kept in step.
 	/// </summary>
 	public struct strctNetWorkControl
 	{
@@ -37,10 +36,7 @@ namespace Deimos
 		public TextBox		textBoxNetSecDNS2;
 		public TextBox		textBoxNetSecDNS3;
 		public TextBox		textBoxNetSecDNS4;
-		/// <summary>
-		/// Declared as a Label despite the textBox prefix, so it only displays the address.
-		/// </summary>
-		public Label		textBoxMACAddress;
+		public Label		labelNetMACAddress;
 		public ComboBox		comboBoxNetProxyOnOff;
 		public TextBox		textBoxNetProxyAddress;
 		public TextBox		textBoxNetProxyPort;
